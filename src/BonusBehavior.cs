@@ -119,8 +119,8 @@ public class BonusBehavior : MonoBehaviour {
 			// Counts down the public lifeTime field itself; m_fRemainingLifeTime is not used for
 			// this.
 			lifeTime -= Time.deltaTime;
-			// The bonus also ends as soon as its tile leaves the eOnTime type.
-			if ( lifeTime < 0 || owningTile.GetComponent<TileBehavior>().GetCurrentType() != TileBehavior.TileTypes.eOnTime)
+			// The bonus also ends as soon as its tile leaves the eNone type, i.e. starts a gesture.
+			if ( lifeTime < 0 || owningTile.GetComponent<TileBehavior>().GetCurrentType() != TileBehavior.TileTypes.eNone)
 			{
 				m_bIsEndingAnimation = true;
 				animation.Play("BonusTimeoutAnimation");

@@ -10,7 +10,7 @@ public class TilePatternElement : PatternElement
 	
 	protected int m_nSymbol;
 	
-	public TilePatternElement( float fTimeOffset, string strTileId, TileBehavior.TileTypes eTileType, float fDuration, bool bIsCounterStrike = false, int nSymbol = -1 ) : base( fTimeOffset )
+	public TilePatternElement( float fTimeOffset, string strTileId, TileBehavior.TileTypes eTileType = TileBehavior.TileTypes.eTap, float fDuration = 1.5f, bool bIsCounterStrike = false, int nSymbol = -1 ) : base( fTimeOffset )
 	{
 		m_strTileId = strTileId;
 		m_eTileType = eTileType;
@@ -19,6 +19,10 @@ public class TilePatternElement : PatternElement
 		m_bIsCounterStrike = bIsCounterStrike;
 		
 		m_nSymbol = nSymbol;
+	}
+	
+	public TilePatternElement( float fTimeOffset, string strTileId, int nSymbol ) : this( fTimeOffset, strTileId, TileBehavior.TileTypes.eTap, 1.5f, false, nSymbol )
+	{
 	}
 	
 	/// <summary>
