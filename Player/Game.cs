@@ -26,6 +26,7 @@ namespace Player
 			PlayerPrefs.FilePath = strPrefsPath;
 			Engine.SceneBuilder = Scenes.Build;
 			Engine.LoadScene(strScene);
+			Frames(1);
 		}
 
 		public static void Frames(int nCount)
@@ -138,6 +139,9 @@ namespace Player
 		{
 			StringBuilder sb = new StringBuilder();
 			sb.AppendLine("scene " + Application.loadedLevelName);
+			GameObject refCamera = GameObject.FindGameObjectWithTag("MainCamera");
+			if (refCamera != null)
+				sb.AppendLine("camera " + refCamera.transform.position);
 			GUIDraw refPrevious = null;
 			StringBuilder sbRow = null;
 			foreach (GUIDraw refDraw in GUI.LastFrame)

@@ -44,9 +44,7 @@ namespace Player
 		private static Type GameType(string strName)
 		{
 			Type type = typeof(LevelController).Assembly.GetType(strName);
-			if (type == null || type.IsAbstract)
-				throw new ArgumentException("No scene holds " + strName);
-			return type;
+			return type == null || type.IsAbstract ? null : type;
 		}
 
 		/// <summary>
@@ -149,7 +147,7 @@ namespace Player
 			{
 				if (field.FieldType != typeof(Camera) || field.Name == "mainCamera")
 					continue;
-				float fX = field.Name.Contains("Left") ? -1 : field.Name.Contains("Right") ? 1 : 0;
+				float fX = field.Name.ToLowerInvariant().Contains("left") ? -1 : field.Name.ToLowerInvariant().Contains("right") ? 1 : 0;
 				float fZ = field.Name.StartsWith("top") ? 1 : field.Name.StartsWith("bottom") ? -1 : 0;
 				field.SetValue(refPadScript, MakeCamera(field.Name, new Vector3(fX, 8, fZ)));
 			}
@@ -163,6 +161,8 @@ namespace Player
 
 		private static bool BuildCutscene(Type controllerType)
 		{
+			if (controllerType == null)
+				return false;
 			GameObject refController = Make("CutsceneController", null, Vector3.zero, "CutsceneController");
 			CutsceneController refCutsceneController = (CutsceneController)Add(refController, controllerType);
 			Add<TextureConfiguration>(refController);
@@ -184,10 +184,13 @@ namespace Player
 
 		private static bool BuildLevel(Type controllerType, string strScene)
 		{
+			if (controllerType == null)
+				return false;
 			GameObject refGameController = Make("GameController", null, Vector3.zero, "GameController");
 			LevelController refController = (LevelController)Add(refGameController, controllerType);
 			Add<TextureConfiguration>(refGameController);
 			PrefabConfiguration refPrefabs = refGameController.AddComponent<PrefabConfiguration>();
+			refController.prefabConfiguration = refPrefabs;
 
 			GameObject refBonus = new GameObject("Bonus");
 			BonusBehavior refBonusBehavior = refBonus.AddComponent<BonusBehavior>();

@@ -31,7 +31,6 @@ namespace Game.Tests
 		{
 			File.WriteAllLines(m_strPrefsPath, arrPrefs);
 			Player.Game.Start(strScene, m_strPrefsPath);
-			Player.Game.Frames(1);
 		}
 
 		protected string Do(string strCommand)
