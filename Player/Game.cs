@@ -127,7 +127,8 @@ namespace Player
 				Frames(1);
 			}
 			Input.SetTouches(new UnityEngine.Touch { fingerId = 0, position = ptCurrent, phase = TouchPhase.Ended });
-			Frames(1);
+			// The release's frame, then one that shows what it changed.
+			Frames(2);
 			return string.Empty;
 		}
 
@@ -144,7 +145,7 @@ namespace Player
 				sb.AppendLine("camera " + refCamera.transform.position);
 			GUIDraw refPrevious = null;
 			StringBuilder sbRow = null;
-			foreach (GUIDraw refDraw in GUI.LastFrame)
+			foreach (GUIDraw refDraw in GUI.LastFrame.Where(item => item.alpha >= 0.005f))
 			{
 				string strAlpha = refDraw.alpha < 0.995f ? string.Format(CultureInfo.InvariantCulture, " (alpha {0:0.00})", refDraw.alpha) : string.Empty;
 				if (refDraw.kind == "label" && refPrevious != null && refPrevious.kind == "label" && Math.Abs(refPrevious.rect.y - refDraw.rect.y) < 1 && refDraw.rect.x > refPrevious.rect.x)
@@ -156,7 +157,7 @@ namespace Player
 					if (sbRow != null)
 						sb.AppendLine(sbRow.ToString());
 					if (refDraw.kind == "texture")
-						sbRow = new StringBuilder("texture " + (refDraw.texture == null ? "none" : refDraw.texture.name) + strAlpha);
+						sbRow = new StringBuilder(string.Format(CultureInfo.InvariantCulture, "texture {0} at {1:0},{2:0} {3:0}x{4:0}{5}", refDraw.texture == null ? "none" : refDraw.texture.name, refDraw.rect.x, refDraw.rect.y, refDraw.rect.width, refDraw.rect.height, strAlpha));
 					else
 						sbRow = new StringBuilder(refDraw.kind + strAlpha + ": " + Caption(refDraw));
 				}

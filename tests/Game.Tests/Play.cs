@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -30,6 +31,8 @@ namespace Game.Tests
 		protected void Open(string strScene, params string[] arrPrefs)
 		{
 			File.WriteAllLines(m_strPrefsPath, arrPrefs);
+			Screen.width = 1024;
+			Screen.height = 768;
 			Player.Game.Start(strScene, m_strPrefsPath);
 		}
 
@@ -44,6 +47,54 @@ namespace Game.Tests
 		protected string Look()
 		{
 			return Player.Game.Run("look");
+		}
+
+		/// <summary>
+		/// Plays as a player who continues every dialog and turns over every tile with the awaited
+		/// rune, one a step, until the scene changes, the look meets the condition or the time runs
+		/// out. Where bUsePowers, clicks each power button shown while tiles wait. Returns the lines
+		/// seen.
+		/// </summary>
+		protected HashSet<string> PlayUntil(Func<string, bool> fnDone, float fMaxSeconds = 600, bool bUsePowers = false)
+		{
+			HashSet<string> setSeen = new HashSet<string>();
+			string strStart = Scene;
+			float fStart = Time.time;
+			while (Scene == strStart && Time.time - fStart < fMaxSeconds)
+			{
+				string strLook = Look();
+				string[] arrLines = strLook.Split('\n');
+				setSeen.UnionWith(arrLines);
+				if (fnDone(strLook))
+					break;
+				string strAwaited = arrLines.Where(item => item.StartsWith("texture materialSymbol")).Select(item => "rune " + item.Split(' ')[1].Substring(14)).FirstOrDefault();
+				HashSet<string> setBonusTiles = new HashSet<string>(arrLines.Where(item => item.StartsWith("bonus ")).Select(item => item.Split(' ')[1]));
+				List<string> lstTiles = arrLines.Where(item => item.StartsWith("tile ")).ToList();
+				string strPower = arrLines.FirstOrDefault(item => item.StartsWith("button: ") && item.EndsWith("PowerButtonStyle"));
+				string strTile = lstTiles.FirstOrDefault(item => (strAwaited == null ? !item.Contains(" rune ") : item.EndsWith(strAwaited)) && !setBonusTiles.Contains(item.Split(' ')[1]));
+				if (bUsePowers && strPower != null && lstTiles.Count > 0)
+					Do("click " + strPower.Substring(8));
+				else if (strTile != null)
+				{
+					string[] arrWords = strTile.Split(' ');
+					Do(arrWords[2] == "tap" ? "tap " + arrWords[1] : "swipe " + arrWords[1] + " " + arrWords[2]);
+				}
+				else if (lstTiles.Count == 0 && arrLines.Contains("button: Continue"))
+					Do("click continue");
+				else
+					Player.Game.Frames(1);
+			}
+			return setSeen;
+		}
+
+		protected HashSet<string> PlayStage(bool bUsePowers = false)
+		{
+			return PlayUntil(item => false, 1200, bUsePowers);
+		}
+
+		protected LevelController Controller
+		{
+			get { return GameObject.FindGameObjectWithTag("GameController").GetComponent<LevelController>(); }
 		}
 
 		protected string Scene
