@@ -267,6 +267,8 @@ public class W3L4LevelController : LevelController {
 				else if (ennemyCurrentLife != 0)
 					InitSequence(20);
 			}
+			else
+				InitSequence(20);
 			bIsAttackRound = false;
 		}
 		
@@ -429,8 +431,8 @@ public class W3L4LevelController : LevelController {
 		// Default delay, used only for the strike. The regular rounds overwrite it according to
 		// the remaining lives.
 		float responseDelay = 1.0f;
-		// The strike replaces a regular round when the counter reaches exactly zero. Skipping past
-		// zero means no strike until the counter is reset.
+		// The strike replaces a regular round when the counter reaches exactly zero; the next call
+		// resets the counter whether the strike hit or missed.
 		if (nCountBeforeStrike == 0)
 		{
 			bIsAttackRound = true;

@@ -11,7 +11,7 @@ namespace Game.Tests
 		public void TutorialPlaysToWorld1Stage1WithCleanTilesPowerForFullBoard()
 		{
 			Open("Tutorial");
-			Assert.Contains("button: cleanTilesPowerButtonStyle", PlayStage(true));
+			Assert.Contains("button: cleanTilesPowerButtonStyle", PlayStage("cleanTilesPowerButtonStyle"));
 			Assert.Equal("World1_Stage1", Scene);
 			Assert.Equal("World1_Stage1", Saved("NextLevel"));
 		}

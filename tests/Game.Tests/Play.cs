@@ -52,10 +52,10 @@ namespace Game.Tests
 		/// <summary>
 		/// Plays as a player who continues every dialog and turns over every tile with the awaited
 		/// rune, one a step, until the scene changes, the look meets the condition or the time runs
-		/// out. Where bUsePowers, clicks each power button shown while tiles wait. Returns the lines
-		/// seen.
+		/// out. Clicks the power button of that style whenever it shows while tiles wait. Returns the
+		/// lines seen.
 		/// </summary>
-		protected HashSet<string> PlayUntil(Func<string, bool> fnDone, float fMaxSeconds = 600, bool bUsePowers = false)
+		protected HashSet<string> PlayUntil(Func<string, bool> fnDone, float fMaxSeconds = 600, string strPower = null)
 		{
 			HashSet<string> setSeen = new HashSet<string>();
 			string strStart = Scene;
@@ -70,10 +70,9 @@ namespace Game.Tests
 				string strAwaited = arrLines.Where(item => item.StartsWith("texture materialSymbol")).Select(item => "rune " + item.Split(' ')[1].Substring(14)).FirstOrDefault();
 				HashSet<string> setBonusTiles = new HashSet<string>(arrLines.Where(item => item.StartsWith("bonus ")).Select(item => item.Split(' ')[1]));
 				List<string> lstTiles = arrLines.Where(item => item.StartsWith("tile ")).ToList();
-				string strPower = arrLines.FirstOrDefault(item => item.StartsWith("button: ") && item.EndsWith("PowerButtonStyle"));
 				string strTile = lstTiles.FirstOrDefault(item => (strAwaited == null ? !item.Contains(" rune ") : item.EndsWith(strAwaited)) && !setBonusTiles.Contains(item.Split(' ')[1]));
-				if (bUsePowers && strPower != null && lstTiles.Count > 0)
-					Do("click " + strPower.Substring(8));
+				if (strPower != null && arrLines.Contains("button: " + strPower) && lstTiles.Count > 0)
+					Do("click " + strPower);
 				else if (strTile != null)
 				{
 					string[] arrWords = strTile.Split(' ');
@@ -87,9 +86,9 @@ namespace Game.Tests
 			return setSeen;
 		}
 
-		protected HashSet<string> PlayStage(bool bUsePowers = false)
+		protected HashSet<string> PlayStage(string strPower = null)
 		{
-			return PlayUntil(item => false, 1200, bUsePowers);
+			return PlayUntil(item => false, 1200, strPower);
 		}
 
 		protected LevelController Controller
