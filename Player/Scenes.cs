@@ -103,6 +103,14 @@ namespace Player
 			return refAnimation;
 		}
 
+		private static void AddLightAndMusic(Type lightScript)
+		{
+			GameObject refLight = new GameObject("Light");
+			refLight.AddComponent<Light>();
+			lightScript.GetField("lightVariation").SetValue(refLight.AddComponent(lightScript), 0.4f);
+			AddMusic();
+		}
+
 		private static void AddMusic()
 		{
 			GameObject refMusic = new GameObject("Music");
@@ -152,10 +160,7 @@ namespace Player
 				field.SetValue(refPadScript, MakeCamera(field.Name, new Vector3(fX, 8, fZ)));
 			}
 			new GameObject("InputManager").AddComponent<InputManager>().mainCamera = refPadScript.mainCamera;
-			GameObject refLight = new GameObject("Light");
-			refLight.AddComponent<Light>();
-			refLight.AddComponent<LightIntensityWithCheck>().lightVariation = 0.4f;
-			AddMusic();
+			AddLightAndMusic(typeof(LightIntensityWithCheck));
 			return true;
 		}
 
@@ -167,10 +172,7 @@ namespace Player
 			CutsceneController refCutsceneController = (CutsceneController)Add(refController, controllerType);
 			Add<TextureConfiguration>(refController);
 			refCutsceneController.cutsceneGUI = Add<CutsceneGUI>(new GameObject("CutsceneGUI"));
-			GameObject refLight = new GameObject("Light");
-			refLight.AddComponent<Light>();
-			refLight.AddComponent<LightIntensity>().lightVariation = 0.4f;
-			AddMusic();
+			AddLightAndMusic(typeof(LightIntensity));
 			return true;
 		}
 
@@ -246,10 +248,7 @@ namespace Player
 					AddTileChildren(refTile);
 				}
 			}
-			GameObject refLight = new GameObject("Light");
-			refLight.AddComponent<Light>();
-			refLight.AddComponent<LightIntensity>().lightVariation = 0.4f;
-			AddMusic();
+			AddLightAndMusic(typeof(LightIntensity));
 
 			SetInspectorValues(refController, strScene);
 			return true;

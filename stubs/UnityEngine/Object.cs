@@ -118,10 +118,6 @@ namespace UnityEngine
 		internal bool m_bActiveSelf = true;
 		internal List<Component> m_lstComponents = new List<Component>();
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string strName)
 		{
 			name = strName;
