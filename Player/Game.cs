@@ -75,6 +75,14 @@ namespace Player
 			return "unknown command: " + arrWords[0];
 		}
 
+		/// <summary>
+		/// The component of that type on each object of the scene that has one.
+		/// </summary>
+		private static IEnumerable<T> Found<T>() where T : Component
+		{
+			return Engine.Objects.Select(item => item.GetComponent<T>()).Where(item => item != null);
+		}
+
 		private static string Caption(GUIDraw refDraw)
 		{
 			string strText = Regex.Replace(refDraw.text ?? string.Empty, "<[^>]*>", string.Empty);
@@ -98,9 +106,9 @@ namespace Player
 		/// </summary>
 		private static string Touch(string strTarget, string strDirection)
 		{
-			GameObject refTarget = Engine.Objects.FirstOrDefault(item => item.GetComponent<TileBehavior>() != null && item.GetComponent<TileBehavior>().tileId == strTarget && item.activeInHierarchy)
-				?? Engine.Objects.FirstOrDefault(item => item.name == strTarget && item.GetComponent<Collider>() != null && item.activeInHierarchy);
-			InputManager refInput = Engine.Objects.Select(item => item.GetComponent<InputManager>()).FirstOrDefault(item => item != null);
+			TileBehavior refTile = Found<TileBehavior>().FirstOrDefault(item => item.tileId == strTarget && item.gameObject.activeInHierarchy);
+			GameObject refTarget = refTile != null ? refTile.gameObject : Engine.Objects.FirstOrDefault(item => item.name == strTarget && item.GetComponent<Collider>() != null && item.activeInHierarchy);
+			InputManager refInput = Found<InputManager>().FirstOrDefault();
 			if (refTarget == null || refInput == null)
 				return "nothing to touch at " + strTarget;
 			Collider refCollider = refTarget.GetComponent<Collider>();
@@ -165,7 +173,7 @@ namespace Player
 			}
 			if (sbRow != null)
 				sb.AppendLine(sbRow.ToString());
-			foreach (TileBehavior refTile in Engine.Objects.Select(item => item.GetComponent<TileBehavior>()).Where(item => item != null).OrderBy(item => item.tileId))
+			foreach (TileBehavior refTile in Found<TileBehavior>().OrderBy(item => item.tileId))
 			{
 				if (refTile.GetCurrentType() == TileBehavior.TileTypes.eNone)
 					continue;
@@ -181,7 +189,7 @@ namespace Player
 				}
 				sb.AppendLine();
 			}
-			foreach (BonusBehavior refBonus in Engine.Objects.Select(item => item.GetComponent<BonusBehavior>()).Where(item => item != null))
+			foreach (BonusBehavior refBonus in Found<BonusBehavior>())
 			{
 				TileBehavior refTile = refBonus.owningTile == null ? null : refBonus.owningTile.GetComponent<TileBehavior>();
 				sb.AppendLine("bonus " + (refTile == null ? "?" : refTile.tileId) + " " + refBonus.bonusType.ToString().Substring(1));
@@ -189,7 +197,7 @@ namespace Player
 			foreach (KeyValuePair<AudioSource, AudioClip> kvp in AudioSource.s_lstPlayed)
 				sb.AppendLine("sound " + (kvp.Value == null ? "none" : kvp.Value.name) + (kvp.Key.mute ? " (muted)" : string.Empty));
 			AudioSource.s_lstPlayed.Clear();
-			foreach (AudioSource refSource in Engine.Objects.Select(item => item.GetComponent<AudioSource>()).Where(item => item != null && item.mute))
+			foreach (AudioSource refSource in Found<AudioSource>().Where(item => item.mute))
 				sb.AppendLine("muted " + refSource.gameObject.name);
 			return sb.ToString();
 		}

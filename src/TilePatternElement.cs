@@ -21,7 +21,7 @@ public class TilePatternElement : PatternElement
 		m_nSymbol = nSymbol;
 	}
 	
-	public TilePatternElement( float fTimeOffset, string strTileId, int nSymbol ) : this( fTimeOffset, strTileId, TileBehavior.TileTypes.eTap, 1.5f, false, nSymbol )
+	public TilePatternElement( float fTimeOffset, string strTileId, int nSymbol ) : this( fTimeOffset, strTileId, TileBehavior.TileTypes.eTap, nSymbol: nSymbol )
 	{
 	}
 	

@@ -125,10 +125,6 @@ namespace UnityEngine
 			a = fA;
 		}
 
-		public Color(float fR, float fG, float fB) : this(fR, fG, fB, 1)
-		{
-		}
-
 		public static Color white { get { return new Color(1, 1, 1, 1); } }
 		public static Color black { get { return new Color(0, 0, 0, 1); } }
 	}
