@@ -61,11 +61,17 @@ namespace Player
 				case "swipe":
 					return arrWords.Length == 3 ? Touch(arrWords[1], arrWords[2]) : "swipe ID up|down|left|right";
 				case "wait":
-					Frames((int)Math.Round(float.Parse(strRest, CultureInfo.InvariantCulture) / c_fFrameTime));
+					float fSeconds;
+					if (!float.TryParse(strRest, NumberStyles.Float, CultureInfo.InvariantCulture, out fSeconds))
+						return "wait SECONDS";
+					Frames((int)Math.Round(fSeconds / c_fFrameTime));
 					return string.Empty;
 				case "screen":
-					Screen.width = int.Parse(arrWords[1]);
-					Screen.height = int.Parse(arrWords[2]);
+					int nWidth = 0, nHeight = 0;
+					if (arrWords.Length != 3 || !int.TryParse(arrWords[1], out nWidth) || !int.TryParse(arrWords[2], out nHeight))
+						return "screen WIDTH HEIGHT";
+					Screen.width = nWidth;
+					Screen.height = nHeight;
 					Frames(1);
 					return string.Empty;
 				case "quit":
@@ -86,7 +92,7 @@ namespace Player
 		private static string Caption(GUIDraw refDraw)
 		{
 			string strText = Regex.Replace(refDraw.text ?? string.Empty, "<[^>]*>", string.Empty);
-			return strText.Length == 0 && refDraw.style != null ? refDraw.style.name : strText;
+			return strText.Length == 0 && refDraw.kind == "button" && refDraw.style != null ? refDraw.style.name : strText;
 		}
 
 		private static string Click(string strText)
@@ -158,7 +164,7 @@ namespace Player
 				string strAlpha = refDraw.alpha < 0.995f ? string.Format(CultureInfo.InvariantCulture, " (alpha {0:0.00})", refDraw.alpha) : string.Empty;
 				if (refDraw.kind == "label" && refPrevious != null && refPrevious.kind == "label" && Math.Abs(refPrevious.rect.y - refDraw.rect.y) < 1 && refDraw.rect.x > refPrevious.rect.x)
 				{
-					sbRow.Append(" " + Caption(refDraw));
+					sbRow.Append((" " + Caption(refDraw)).TrimEnd());
 				}
 				else
 				{
