@@ -67,7 +67,7 @@ namespace Player
 					Frames((int)Math.Round(fSeconds / c_fFrameTime));
 					return string.Empty;
 				case "screen":
-					int nWidth = 0, nHeight = 0;
+					int nWidth, nHeight;
 					if (arrWords.Length != 3 || !int.TryParse(arrWords[1], out nWidth) || !int.TryParse(arrWords[2], out nHeight))
 						return "screen WIDTH HEIGHT";
 					Screen.width = nWidth;
