@@ -68,7 +68,7 @@ public class CameraFovScript : MonoBehaviour
 			//	Next, we get the current field of view, and link it with the required height to see...
 			float fFovMot = gameObject.camera.fieldOfView;
 			// Mathf.Tan takes radians, while fieldOfView is in degrees.
-			fFov = fAwaitedSize / Mathf.Tan(fFovMot);
+			fFov = fAwaitedSize / Mathf.Tan(fFovMot * Mathf.Deg2Rad);
 
 			//	We use the height of the GUI to calculate the position of the camera offset
 			float fOffsetCamera = awaitedSize * fGuiHeight / (2 * Screen.height);

@@ -158,6 +158,7 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static float Tan(float f) { return (float)Math.Tan(f); }
+		public const float Deg2Rad = (float)(Math.PI / 180);
 	}
 
 	public static class Random

@@ -159,9 +159,9 @@ namespace Game.Tests
 		public void LevelCameraFollowsScreenSize()
 		{
 			Open("World1_Stage1");
-			Assert.Contains("camera (0.00, 6.25, 0.17)", Look());
+			Assert.Contains("camera (0.00, 1.15, 0.17)", Look());
 			Do("screen 480 1024");
-			Assert.Contains("camera (0.00, 9.85, 0.15)", Look());
+			Assert.Contains("camera (0.00, 1.82, 0.15)", Look());
 		}
 
 		[Fact]
