@@ -134,7 +134,7 @@ namespace UnityEngine
 
 		private float HalfHeight
 		{
-			get { return (float)Math.Tan(fieldOfView * Math.PI / 360); }
+			get { return Mathf.Tan(fieldOfView / 2 * Mathf.Deg2Rad); }
 		}
 
 		private float Aspect

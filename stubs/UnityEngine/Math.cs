@@ -100,7 +100,7 @@ namespace UnityEngine
 		// Turns the plane of the two axes (0 x, 1 y, 2 z) by the angle.
 		private static Vector3 Rotate(Vector3 v, float fDegrees, int nFrom, int nTo)
 		{
-			double dRad = fDegrees * Math.PI / 180;
+			double dRad = fDegrees * Mathf.Deg2Rad;
 			float[] arr = { v.x, v.y, v.z };
 			float fA = arr[nFrom];
 			float fB = arr[nTo];
