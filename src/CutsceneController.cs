@@ -31,8 +31,8 @@ public abstract class CutsceneController : MonoBehaviour
 	
 	protected void Update()
 	{
-		// Throws if currentEvent is null, which happens once GetNextEvent runs out of events.
-		if ( currentEvent.Update() == true)
+		// Once GetNextEvent runs out of events, currentEvent stays null and nothing is updated.
+		if ( currentEvent != null && currentEvent.Update() == true)
 		{
 			currentEvent = GetNextEvent();
 			if (currentEvent != null)

@@ -56,18 +56,17 @@ public class CutsceneGUI : MonoBehaviour
 		// px screen it is about 918 px high and 918 * 1452 / 1882, roughly 708 px wide.
 		float fDialogWidth = 0.85f * Screen.height * c_fDialogBackgroundWidth / c_fDialogBackgroundHeight;
 		float fDialogHeight = 0.85f * Screen.height;
-        // Until the first event is captured nothing is drawn; the current event is taken and
-        // drawing starts on the next GUI pass.
-        if (m_lastDisplayedEvent != null)
+        // Until a text event is captured nothing is drawn; the current event is taken and
+        // drawing starts on the next GUI pass. Any other event counts as displayed once taken,
+        // so a delegate event runs.
+        if (m_lastDisplayedEvent is CutsceneTextEvent)
         {
-            if (m_lastDisplayedEvent is CutsceneTextEvent)
-			{
-				DrawDialog(nScreenHalfWidth - fDialogWidth / 2, nScreenHalfHeight - fDialogHeight / 2, fDialogWidth, fDialogHeight);
-			}
+			DrawDialog(nScreenHalfWidth - fDialogWidth / 2, nScreenHalfHeight - fDialogHeight / 2, fDialogWidth, fDialogHeight);
 		}
-		else
+		else if (cutsceneController.currentEvent != null)
 		{
 			m_lastDisplayedEvent = cutsceneController.currentEvent;
+			m_lastDisplayedEvent.HasBeenDisplayedByGui = true;
 		}
     }
 
@@ -94,7 +93,8 @@ public class CutsceneGUI : MonoBehaviour
             {
                 m_fCurrentTextAlpha = 0f;
                 m_lastDisplayedEvent = cutsceneController.currentEvent;
-                m_lastDisplayedEvent.HasBeenDisplayedByGui = true;
+                if (m_lastDisplayedEvent != null)
+                    m_lastDisplayedEvent.HasBeenDisplayedByGui = true;
             }
         }
         else if (m_fCurrentTextAlpha < 1f)
@@ -124,13 +124,13 @@ public class CutsceneGUI : MonoBehaviour
 		if (refTextEvent.Alignement == "Center")
 		{
 			GUIExtensions.CenteredLabel(dialogTextStyle, new Rect(
-			        fTextX, fTextY, fTextWidth, fHeight - 0.2f * fHeight - fTextY),
+			        fTextX, fTextY, fTextWidth, fY + fHeight - 0.2f * fHeight - fTextY),
 			        refTextEvent.Message, 0.5f);
 		}
 		else
 		{
 			GUIExtensions.JustifiedLabel(dialogTextStyle, new Rect(
-			        fTextX, fTextY, fTextWidth, fHeight - 0.2f * fHeight - fTextY),
+			        fTextX, fTextY, fTextWidth, fY + fHeight - 0.2f * fHeight - fTextY),
 			        refTextEvent.Message, 0.5f);
 		}
 
