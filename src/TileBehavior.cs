@@ -268,6 +268,7 @@ public class TileBehavior : MonoBehaviour
 				animation.Play("TimeOutAnimation");	
 				
 				// Resetting the gesture state of the tile
+				m_eCurrentTileType = TileTypes.eNone;
 				m_nCapturedTouchFingerId = -1;
 				
 				// Notifying the level controller

@@ -59,6 +59,12 @@ namespace Game.Tests
 			Do("wait 2");
 			Assert.Equal(3, Controller.playerLifeCount);
 			Assert.Contains("harder moves", Look());
+			// A swipe lifted in the scene's first 1.5 s costs no life, and its tile still ends.
+			Open("Sample", "Options_Difficulty\t2");
+			Do("click skip");
+			Do("tap 0_1");
+			Assert.Equal(3, Controller.playerLifeCount);
+			Assert.DoesNotContain("tile 0_1", Look());
 		}
 
 		[Fact]
