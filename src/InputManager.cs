@@ -56,7 +56,7 @@ public class InputManager : MonoBehaviour
 					if( refClient != null )
 					{
 						// A new Began for a reused fingerId overwrites the earlier client; entries
-						// are never removed on Ended.
+						// are removed on Ended or Canceled.
 						m_mapFingerIdToClient[touch.fingerId] = refClient;
 						refClient.NotifyTouchDown(touch);
 					}
@@ -75,7 +75,10 @@ public class InputManager : MonoBehaviour
 						refClient.NotifyTouchMove(touch);
 					
 					else if( touch.phase == TouchPhase.Canceled || touch.phase == TouchPhase.Ended )
+					{
 						refClient.NotifyTouchUp(touch);
+						m_mapFingerIdToClient.Remove(touch.fingerId);
+					}
 				}
 			}
 		}
