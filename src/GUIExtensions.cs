@@ -45,7 +45,7 @@ public static class GUIExtensions
 				
 				if(l_nTempWidth >= rctPosition.width)
 				{
-					if(l_lstCurrentLabels.Count() > 1)
+					if(l_lstCurrentLabels.Count() > 0)
 					{
 						l_nTempWidth = l_nCurrentLabelWidth + ((l_lstCurrentLabels.Count() - 1) * l_v2AdditionalSpacingWidth.x);
 						float l_fSpacingWidth = l_v2AdditionalSpacingWidth.x;
@@ -118,7 +118,7 @@ public static class GUIExtensions
 				
 				if(l_nTempWidth >= rctPosition.width)
 				{
-					if(l_lstCurrentLabels.Count() > 1)
+					if(l_lstCurrentLabels.Count() > 0)
 					{
 						// The gaps share the leftover width: rect 400 with words 100, 80 and 120
 						// gives gaps of 50, so the last word ends at the right edge.
