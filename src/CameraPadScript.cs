@@ -131,11 +131,9 @@ public class CameraPadScript : MonoBehaviour {
 						m_refTargetCamera.transform.position * m_fProgress;
 				
 				Quaternion refInterpolatedQuaternion = new Quaternion();	
-				// Euler angles are blended component-wise, so a turn across 0/360 degrees goes the
-				// long way round.
-				refInterpolatedQuaternion.eulerAngles =
-						m_refInitialCameraRotation.eulerAngles * (1f - m_fProgress) + 
-						m_refTargetCamera.transform.rotation.eulerAngles * m_fProgress;
+				// The rotation turns the short way round, also across 0/360 degrees.
+				refInterpolatedQuaternion =
+						Quaternion.Slerp(m_refInitialCameraRotation, m_refTargetCamera.transform.rotation, m_fProgress);
 				mainCamera.transform.rotation = refInterpolatedQuaternion;	
 				// At 10 per second the blend takes about 0.1 s; the else branch then snaps exactly
 				// onto the target.

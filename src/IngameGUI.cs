@@ -261,7 +261,7 @@ public class IngameGUI : MonoBehaviour
 		else
 		{
 			// This is the fade-out. The factor falls at the same speed, and the pending action
-			// runs when it reaches 0.
+			// runs once when it reaches 0; the faded screen stays drawn until the scene changes.
 			if (m_fCurrentFadeFactor >= 0)
 			{
 				m_fCurrentFadeFactor -= c_fFadeInSpeed * Time.deltaTime;
@@ -269,6 +269,7 @@ public class IngameGUI : MonoBehaviour
 				{
 					m_fCurrentFadeFactor = 0;
 					m_actFinalAction();
+					m_actFinalAction = delegate() { };
 				}
 
 				Color color = GUI.color;
@@ -309,7 +310,7 @@ public class IngameGUI : MonoBehaviour
 				playerStateDuration = 0;
 				playerState = OpponentStates.eNormal;
 			}
-			nPlayerIconShaking = (int) UnityEngine.Random.Range(-fShakingRadius, fShakingRadius);
+			nPlayerIconShaking = (int) (UnityEngine.Random.Range(-fShakingRadius, fShakingRadius) * fHeight);
 		}
 
 		if (ennemyState == OpponentStates.eHurt)
@@ -320,7 +321,7 @@ public class IngameGUI : MonoBehaviour
 				ennemyStateDuration = 0;
 				ennemyState = OpponentStates.eNormal;
 			}
-			nEnnemyIconShaking = (int) UnityEngine.Random.Range(-fShakingRadius, fShakingRadius);
+			nEnnemyIconShaking = (int) (UnityEngine.Random.Range(-fShakingRadius, fShakingRadius) * fHeight);
 		}
 
 		GUI.DrawTexture(new Rect(fX, fY, fWidth, fHeight), texturePanelBackground);
@@ -528,7 +529,7 @@ public class IngameGUI : MonoBehaviour
 		dialogTextStyle.fontSize = (int) (textFontSize * fWidth / 500f);
 		dialogButtonStyle.fontSize = (int) (buttonFontSize * fWidth / 500f);
 
-		GUIExtensions.JustifiedLabel(dialogTextStyle, new Rect(fTextOffsetX, fTextOffsetY, fTextWidth, fHeight - 0.2f * fHeight - fTextOffsetY), dialogEvent.Message, 0.5f);
+		GUIExtensions.JustifiedLabel(dialogTextStyle, new Rect(fTextOffsetX, fTextOffsetY, fTextWidth, fY + fHeight - 0.2f * fHeight - fTextOffsetY), dialogEvent.Message, 0.5f);
 		// This replaces the button style in the shared GUI skin, so later GUI calls this frame
 		// that use the skin default also get this style.
 		GUI.skin.button = dialogButtonStyle;

@@ -234,7 +234,7 @@ public class W2L2LevelController : LevelController
         4f, new PatternElement[] { 
             new TilePatternElement( 0.5f, "4_4", TileBehavior.TileTypes.eTap, 1.5f),
             new TilePatternElement( 1f, "3_4", TileBehavior.TileTypes.eTap, 1.5f),
-            new TilePatternElement( 0f, "2_4", TileBehavior.TileTypes.eToUp, 1.5f),
+            new TilePatternElement( 0f, "2_4", TileBehavior.TileTypes.eToUp, 2),
             new TilePatternElement( 1f, "1_4", TileBehavior.TileTypes.eTap, 1.5f),
             new TilePatternElement( 0.5f, "0_4", TileBehavior.TileTypes.eTap, 1.5f),
         }

@@ -102,7 +102,7 @@ public class W4L3LevelController : LevelController
 			new TilePatternElement (0.5f, "1_2", TileBehavior.TileTypes.eTap, 1.0f, false, 1),
 			new TilePatternElement (1.0f, "2_2", TileBehavior.TileTypes.eTap, 1.0f, false, 1),
 			new TilePatternElement (1.5f, "3_2", TileBehavior.TileTypes.eTap, 1.0f, false, 0),
-			new TilePatternElement (2.0f, "4_2", TileBehavior.TileTypes.eTap, 1.0f, false, 1),
+			new TilePatternElement (2.0f, "4_2", TileBehavior.TileTypes.eTap, 1.0f, false, 0),
 			
 		}, 0);
 

@@ -90,6 +90,20 @@ namespace UnityEngine
 			return q;
 		}
 
+		/// <summary>
+		/// Turns each angle the short way round, by the fraction t of the turn.
+		/// </summary>
+		public static Quaternion Slerp(Quaternion qFrom, Quaternion qTo, float t)
+		{
+			return Euler(Turn(qFrom.m_v3Euler.x, qTo.m_v3Euler.x, t), Turn(qFrom.m_v3Euler.y, qTo.m_v3Euler.y, t), Turn(qFrom.m_v3Euler.z, qTo.m_v3Euler.z, t));
+		}
+
+		private static float Turn(float fFrom, float fTo, float t)
+		{
+			float fTurn = ((fTo - fFrom) % 360 + 540) % 360 - 180;
+			return fFrom + fTurn * t;
+		}
+
 		public static Vector3 operator *(Quaternion q, Vector3 v)
 		{
 			v = Rotate(v, q.m_v3Euler.z, 0, 1);
