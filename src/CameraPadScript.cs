@@ -130,9 +130,8 @@ public class CameraPadScript : MonoBehaviour {
 						m_refInitialCameraPosition * (1f - m_fProgress) + 
 						m_refTargetCamera.transform.position * m_fProgress;
 				
-				Quaternion refInterpolatedQuaternion = new Quaternion();	
 				// The rotation turns the short way round, also across 0/360 degrees.
-				refInterpolatedQuaternion =
+				Quaternion refInterpolatedQuaternion =
 						Quaternion.Slerp(m_refInitialCameraRotation, m_refTargetCamera.transform.rotation, m_fProgress);
 				mainCamera.transform.rotation = refInterpolatedQuaternion;	
 				// At 10 per second the blend takes about 0.1 s; the else branch then snaps exactly
