@@ -223,21 +223,21 @@ public class W1L1LevelController : LevelController
         
         // Patterns speed up as the enemy loses lives: 3 lives give 1.0, 2 give 1.5 and 1 gives
         // 2.0. Any other value keeps 1.
-        float fCoef = 1;
-        if(ennemyCurrentLife == 3) { fCoef = 1.0f; }
-        else if(ennemyCurrentLife == 2) { fCoef = 1.5f; }
-        else if(ennemyCurrentLife == 1) { fCoef = 2.0f; }
+        float fSpeedFactor = 1;
+        if(ennemyCurrentLife == 3) { fSpeedFactor = 1.0f; }
+        else if(ennemyCurrentLife == 2) { fSpeedFactor = 1.5f; }
+        else if(ennemyCurrentLife == 1) { fSpeedFactor = 2.0f; }
 
         // The strike is not counted down, so the countdown stays at 0 until the attack-round
         // branch resets it on the next call.
         if(nCountBeforeStrike == 0)
         {
             bIsAttackRound = true;
-            return new LevelPatternEvent(levelBoard, patternStrike, fCoef);
+            return new LevelPatternEvent(levelBoard, patternStrike, fSpeedFactor);
         }
         // Each pick is uniform and independent, so the same pattern can come up twice in a row.
-        Pattern[] patterns = {pattern1, pattern2, pattern3, pattern4, pattern5, pattern6, pattern7, pattern8};
+        Pattern[] arrPatterns = {pattern1, pattern2, pattern3, pattern4, pattern5, pattern6, pattern7, pattern8};
         nCountBeforeStrike --;
-        return new LevelPatternEvent(levelBoard, GetRandomItem(patterns), fCoef);
+        return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
     }
 }

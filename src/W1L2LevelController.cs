@@ -203,20 +203,20 @@ public class W1L2LevelController : LevelController
         }
         
         // Speed factor by remaining lives: 3 gives 1.0, 2 gives 1.5 and 1 gives 2.0.
-        float fCoef = 1;
-        if(ennemyCurrentLife == 3) { fCoef = 1.0f; }
-        else if(ennemyCurrentLife == 2) { fCoef = 1.5f; }
-        else if(ennemyCurrentLife == 1) { fCoef = 2.0f; }
+        float fSpeedFactor = 1;
+        if(ennemyCurrentLife == 3) { fSpeedFactor = 1.0f; }
+        else if(ennemyCurrentLife == 2) { fSpeedFactor = 1.5f; }
+        else if(ennemyCurrentLife == 1) { fSpeedFactor = 2.0f; }
 
         // A zero countdown always sends the strike. The attack flag makes the next call reset the
         // countdown.
         if(nCountBeforeStrike == 0)
         {
             bIsAttackRound = true;
-            return new LevelPatternEvent(levelBoard, patternStrike, fCoef);
+            return new LevelPatternEvent(levelBoard, patternStrike, fSpeedFactor);
         }
-        Pattern[] patterns = {pattern1, pattern2, pattern3, pattern4, pattern5, pattern6};
+        Pattern[] arrPatterns = {pattern1, pattern2, pattern3, pattern4, pattern5, pattern6};
         nCountBeforeStrike --;
-        return new LevelPatternEvent(levelBoard, GetRandomItem(patterns), fCoef);
+        return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
     }  
 }

@@ -286,24 +286,24 @@ public class W1L3LevelController : LevelController
         }
         else
         {
-            Pattern[] patterns=null;
+            Pattern[] arrPatterns=null;
             // 3 lives use only the slow patterns 1-4, 2 lives use all ten and 1 life uses only the
             // fast sweeps 5-10.
-            if(ennemyCurrentLife == 3)      {   patterns = new Pattern[] {pattern1, pattern2, pattern3, pattern4}; }
-            else if(ennemyCurrentLife == 2) {   patterns = new Pattern[] {pattern1, pattern2, pattern3, pattern4, pattern5, pattern6, pattern7, pattern8, pattern9, pattern10}; }
-            else if(ennemyCurrentLife == 1) {   patterns = new Pattern[] {pattern5, pattern6, pattern7, pattern8, pattern9, pattern10}; }
+            if(ennemyCurrentLife == 3)      {   arrPatterns = new Pattern[] {pattern1, pattern2, pattern3, pattern4}; }
+            else if(ennemyCurrentLife == 2) {   arrPatterns = new Pattern[] {pattern1, pattern2, pattern3, pattern4, pattern5, pattern6, pattern7, pattern8, pattern9, pattern10}; }
+            else if(ennemyCurrentLife == 1) {   arrPatterns = new Pattern[] {pattern5, pattern6, pattern7, pattern8, pattern9, pattern10}; }
 
             // The countdown is decremented only on non-strike calls, so a strike is sent once for
             // each pass through the countdown.
             nCountBeforeStrike --;
 
             // The speed increase is gentler than in the earlier stages: 1.0, 1.2 and 1.4.
-            float fCoef = 1;
-            if(ennemyCurrentLife == 3) { fCoef = 1.0f; }
-            else if(ennemyCurrentLife == 2) { fCoef = 1.2f; }
-            else if(ennemyCurrentLife == 1) { fCoef = 1.4f; }
+            float fSpeedFactor = 1;
+            if(ennemyCurrentLife == 3) { fSpeedFactor = 1.0f; }
+            else if(ennemyCurrentLife == 2) { fSpeedFactor = 1.2f; }
+            else if(ennemyCurrentLife == 1) { fSpeedFactor = 1.4f; }
 
-            return new LevelPatternEvent(levelBoard, GetRandomItem(patterns), fCoef);
+            return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
         }
 
         return null;

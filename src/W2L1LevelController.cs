@@ -105,20 +105,20 @@ public class W2L1LevelController : LevelController
         }
 
         /////////// Enter in attack mode
-        float patternAccelerationFactor = 1;
+        float fSpeedFactor = 1;
         // Patterns play faster as lives drop: 3 lives gives 1, 2 gives 1.2, 1 gives 1.5. Any other
         // life count keeps 1.
         if (ennemyCurrentLife == 3)
         {
-            patternAccelerationFactor = 1;
+            fSpeedFactor = 1;
         }
         else if (ennemyCurrentLife == 2)
         {
-            patternAccelerationFactor = 1.2f;
+            fSpeedFactor = 1.2f;
         }
         else if (ennemyCurrentLife == 1)
         {
-            patternAccelerationFactor = 1.5f;
+            fSpeedFactor = 1.5f;
         }
 
         // When the countdown reaches zero the strike is sent and flagged, so the next call can
@@ -126,14 +126,14 @@ public class W2L1LevelController : LevelController
         if (nCountBeforeStrike == 0)
         {
             bIsAttackRound = true;
-            return new LevelPatternEvent(levelBoard, patternStrike, patternAccelerationFactor);
+            return new LevelPatternEvent(levelBoard, patternStrike, fSpeedFactor);
         }
         else
         {
-            Pattern[] listPatterns = null;
+            Pattern[] arrPatterns = null;
             if (ennemyCurrentLife == 3)
             {
-                listPatterns = new Pattern[]{
+                arrPatterns = new Pattern[]{
                     pattern1_1, pattern1_2, pattern1_3, pattern1_4, 
                     pattern1_5, pattern1_6, pattern1_7, pattern1_8
                 };
@@ -142,7 +142,7 @@ public class W2L1LevelController : LevelController
             {
                 // Below 3 lives the single directional tiles are swapped for paired ones with the
                 // extra argument of 3.
-                listPatterns = new Pattern[]{
+                arrPatterns = new Pattern[]{
                     pattern1_1, pattern1_2, pattern1_3, pattern1_4, 
                     pattern2_5, pattern2_6, pattern2_7, pattern2_8
                 };
@@ -150,7 +150,7 @@ public class W2L1LevelController : LevelController
             // The countdown drops once per normal pattern and is only reset by InitSequence or
             // UpdateSequence.
             nCountBeforeStrike--;
-            return new LevelPatternEvent(levelBoard, GetRandomItem(listPatterns), patternAccelerationFactor);
+            return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
         }
     }
 

@@ -94,33 +94,33 @@ public class W2L2LevelController : LevelController
         }
 
         /////////// Enter in attack mode
-        float patternAccelerationFactor = 1;
+        float fSpeedFactor = 1;
         // Speed stays at 1 for 3 and 2 lives and rises to 1.2 only on the last life.
         if (ennemyCurrentLife == 3)
         {
-            patternAccelerationFactor = 1;
+            fSpeedFactor = 1;
         }
         else if (ennemyCurrentLife == 2)
         {
-            patternAccelerationFactor = 1;
+            fSpeedFactor = 1;
         }
         else if (ennemyCurrentLife == 1)
         {
-            patternAccelerationFactor = 1.2f;
+            fSpeedFactor = 1.2f;
         }
 
         // Strike after the countdown ends; the flag makes the next call rate the strike.
         if (nCountBeforeStrike == 0)
         {
             bIsAttackRound = true;
-            return new LevelPatternEvent(levelBoard, patternStrike, patternAccelerationFactor);
+            return new LevelPatternEvent(levelBoard, patternStrike, fSpeedFactor);
         }
         else
         {
-            Pattern[] listPatterns = null;
+            Pattern[] arrPatterns = null;
             if (ennemyCurrentLife == 3)
             {
-                listPatterns = new Pattern[]{
+                arrPatterns = new Pattern[]{
                     pattern1_1, pattern1_2, pattern1_3, pattern1_4, 
                     pattern1_5, pattern1_6, pattern1_7, pattern1_8, 
                 };
@@ -129,7 +129,7 @@ public class W2L2LevelController : LevelController
             {
                 // At 2 lives the pool keeps every row pattern and adds the three from the pattern2
                 // group, so those appear about 3 times in 11.
-                listPatterns = new Pattern[]{
+                arrPatterns = new Pattern[]{
                     pattern1_1, pattern1_2, pattern1_3, pattern1_4, 
                     pattern1_5, pattern1_6, pattern1_7, pattern1_8, 
                     pattern2_1, pattern2_2, pattern2_3, 
@@ -139,13 +139,13 @@ public class W2L2LevelController : LevelController
             else
             {
                 // The last-life pool keeps only the two mixed row patterns and the pattern2 group.
-                listPatterns = new Pattern[]{          
+                arrPatterns = new Pattern[]{          
                     pattern1_7, pattern1_8, pattern2_1, pattern2_2, pattern2_3                   
                 };
             }
             // Decrement only on normal patterns; the strike itself does not count.
             nCountBeforeStrike--;
-            return new LevelPatternEvent(levelBoard, GetRandomItem(listPatterns), patternAccelerationFactor);
+            return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
         }
     }
 

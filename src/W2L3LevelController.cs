@@ -85,33 +85,33 @@ public class W2L3LevelController : LevelController
         }
 
         /////////// Enter in attack mode
-        float patternAccelerationFactor = 1;
+        float fSpeedFactor = 1;
         // This stage is faster from the start: 1.4 at 3 and 2 lives, 1.6 at the last.
         if (ennemyCurrentLife == 3)
         {
-            patternAccelerationFactor = 1.4f;
+            fSpeedFactor = 1.4f;
         }
         else if (ennemyCurrentLife == 2)
         {
-            patternAccelerationFactor = 1.4f;
+            fSpeedFactor = 1.4f;
         }
         else if (ennemyCurrentLife == 1)
         {
-            patternAccelerationFactor = 1.6f;
+            fSpeedFactor = 1.6f;
         }
 
         // Flag the strike so the next call applies its result.
         if (nCountBeforeStrike == 0)
         {
             bIsAttackRound = true;
-            return new LevelPatternEvent(levelBoard, patternStrike, patternAccelerationFactor);
+            return new LevelPatternEvent(levelBoard, patternStrike, fSpeedFactor);
         }
         else
         {
-            Pattern[] listPatterns = null;
+            Pattern[] arrPatterns = null;
             if (ennemyCurrentLife == 3)
             {
-                listPatterns = new Pattern[]{
+                arrPatterns = new Pattern[]{
                     pattern1_1, pattern1_2, pattern1_3, pattern1_4, 
                     pattern1_5, 
                 };
@@ -120,7 +120,7 @@ public class W2L3LevelController : LevelController
             {
                 // At 2 and 1 lives the pool is the same: the five single taps plus two paired
                 // ones.
-                listPatterns = new Pattern[]{
+                arrPatterns = new Pattern[]{
                     pattern1_1, pattern1_2, pattern1_3, pattern1_4, 
                     pattern1_5, 
                     pattern2_1, pattern2_2, 
@@ -129,7 +129,7 @@ public class W2L3LevelController : LevelController
             }
             else
             {
-                listPatterns = new Pattern[]{          
+                arrPatterns = new Pattern[]{          
                     pattern1_1, pattern1_2, pattern1_3, pattern1_4, 
                     pattern1_5, 
                     pattern2_1, pattern2_2, 
@@ -137,7 +137,7 @@ public class W2L3LevelController : LevelController
             }
             // Only normal patterns reduce the countdown.
             nCountBeforeStrike--;
-            return new LevelPatternEvent(levelBoard, GetRandomItem(listPatterns), patternAccelerationFactor);
+            return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
         }
     }
 

@@ -259,16 +259,16 @@ public class W2L4LevelController : LevelController {
 	#region generate pattern + updateRemaining
 		// Speed passed to LevelPatternEvent for this event. It is raised only at one life, where
 		// 1.1 becomes 1.2.
-		float fBPMForEvent = 1.1f;
+		float fSpeedFactor = 1.1f;
 		// When the countdown hits zero a strike is launched and bIsAttackRound is set. The next
 		// call reads it along with m_bEnnemyLostLifeInRound to pick the new countdown.
 		if (nCountBeforeStrike == 0) {
 			bIsAttackRound = true;
 			if(ennemyCurrentLife == 3) {
-				return new LevelPatternEvent(levelBoard, strike_1, fBPMForEvent);
+				return new LevelPatternEvent(levelBoard, strike_1, fSpeedFactor);
 			}
 			else if (ennemyCurrentLife == 2) {
-				return new LevelPatternEvent(levelBoard, strike_2, fBPMForEvent);
+				return new LevelPatternEvent(levelBoard, strike_2, fSpeedFactor);
 			}
 			else {
 				Application.LoadLevel("MainMenu");
@@ -277,21 +277,21 @@ public class W2L4LevelController : LevelController {
 		else {
 			// The pool grows as the enemy weakens. At three lives only the tap patterns 1_x are
 			// used. At two lives and below the mixed tap and swipe patterns 2_x are added.
-			Pattern [] arrPatternsToTest = null;
+			Pattern [] arrPatterns = null;
 			if(ennemyCurrentLife == 3) {
-				arrPatternsToTest = new Pattern [] {
+				arrPatterns = new Pattern [] {
 					pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5
 				};
 			}
 			else if (ennemyCurrentLife == 2) {
-				arrPatternsToTest = new Pattern [] {
+				arrPatterns = new Pattern [] {
 					pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5,
 					pattern2_1, pattern2_2, pattern2_3
 				};
 			}
 			else {
-				fBPMForEvent = 1.2f;
-				arrPatternsToTest = new Pattern [] {
+				fSpeedFactor = 1.2f;
+				arrPatterns = new Pattern [] {
 					pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5,
 					pattern2_1, pattern2_2, pattern2_3
 				};
@@ -299,7 +299,7 @@ public class W2L4LevelController : LevelController {
 			// The countdown falls once per normal pattern, so with a countdown of 10 the strike
 			// comes on the 11th pattern call.
 			nCountBeforeStrike--;
-			return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatternsToTest), fBPMForEvent);
+			return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
 		}
 	#endregion
 		return null;

@@ -380,8 +380,8 @@ public class W2L5LevelController : LevelController {
 			return null;
 		}
 
-		// Ordinary patterns use a 1 s wait. The last life, and the 1-life strike, use 1.1 s.
-		float fWaitBeforeStrike = 1f;
+		// Ordinary patterns play at speed 1. The last life, and the 1-life strike, play at 1.1.
+		float fSpeedFactor = 1f;
 		// A strike starts only when the countdown has reached 0. Ordinary patterns decrement the
 		// countdown; strikes never do.
 		if (nCountBeforeStrike == 0) {
@@ -390,28 +390,28 @@ public class W2L5LevelController : LevelController {
 			// finished strike.
 			bIsAttackRound = true;
 
-			// Life 3 gets the shorter strike_1. Lives 2 and 1 both get strike_2, and only the wait
+			// Life 3 gets the shorter strike_1. Lives 2 and 1 both get strike_2, and only the speed
 			// differs between them. Life 0 never reaches this point, because the closing dialogue
 			// returns first.
 			if (ennemyCurrentLife == 3){
-				return new LevelPatternEvent (levelBoard, strike_1, fWaitBeforeStrike);
+				return new LevelPatternEvent (levelBoard, strike_1, fSpeedFactor);
 			}
 			if (ennemyCurrentLife == 2){
-				return new LevelPatternEvent (levelBoard, strike_2, fWaitBeforeStrike);
+				return new LevelPatternEvent (levelBoard, strike_2, fSpeedFactor);
 			}
 			if (ennemyCurrentLife == 1){
-				fWaitBeforeStrike = 1.1f;
-				return new LevelPatternEvent (levelBoard, strike_2, fWaitBeforeStrike);
+				fSpeedFactor = 1.1f;
+				return new LevelPatternEvent (levelBoard, strike_2, fSpeedFactor);
 			}
 
 		} else {
 			// The pool is rebuilt on every call. At 3 lives it holds the 18 phase-1 patterns. At
 			// lower lives it also holds the 18 phase-2 patterns, 36 in all, so each one has a 1 in
 			// 36 chance of being picked.
-			Pattern[] patternPool = null;
+			Pattern[] arrPatterns = null;
 
 			if (ennemyCurrentLife == 3){
-				patternPool = new Pattern[] { 
+				arrPatterns = new Pattern[] { 
 					pattern1_1, 
 					pattern1_2, 
 					pattern1_3, 
@@ -434,7 +434,7 @@ public class W2L5LevelController : LevelController {
 			}
 
 			else if (ennemyCurrentLife == 2){
-				patternPool = new Pattern[] { 
+				arrPatterns = new Pattern[] { 
 					pattern1_1, 
 					pattern1_2, 
 					pattern1_3, 
@@ -476,9 +476,9 @@ public class W2L5LevelController : LevelController {
 
 			else {
 				// This branch covers every life value other than 3 and 2; in practice that is 1.
-				// It keeps the full 36-pattern pool but slows the spacing to 1.1 s.
-				fWaitBeforeStrike = 1.1f;
-				patternPool = new Pattern[] { 
+				// It keeps the full 36-pattern pool but plays it faster, at 1.1.
+				fSpeedFactor = 1.1f;
+				arrPatterns = new Pattern[] { 
 					pattern1_1, 
 					pattern1_2, 
 					pattern1_3, 
@@ -521,7 +521,7 @@ public class W2L5LevelController : LevelController {
 			// Only ordinary patterns count down toward the next strike.
 			nCountBeforeStrike -= 1;
 
-			return new LevelPatternEvent (levelBoard, GetRandomItem (patternPool), fWaitBeforeStrike);
+			return new LevelPatternEvent (levelBoard, GetRandomItem (arrPatterns), fSpeedFactor);
 		}
 		return null;
     }

@@ -338,7 +338,7 @@ public class W3L1LevelController : LevelController
         
         // The tempo rises 5% per life lost. For example, 6 life gives 1.0, 3 gives 1.15 and 1
         // gives 1.25.
-        float fTempoModifier = 1 + (6 - ennemyCurrentLife) * 0.05f;
+        float fSpeedFactor = 1 + (6 - ennemyCurrentLife) * 0.05f;
         
         // At 0 life the dialogue branch has already returned, so only lives 1-6 arrive here.
         if (nCountBeforeStrike == 0)
@@ -347,38 +347,38 @@ public class W3L1LevelController : LevelController
             
             if (ennemyCurrentLife == 6 || ennemyCurrentLife == 5)
             {
-                return new LevelPatternEvent(levelBoard, strike_1, fTempoModifier);
+                return new LevelPatternEvent(levelBoard, strike_1, fSpeedFactor);
             }
             if (ennemyCurrentLife == 4 || ennemyCurrentLife == 3)
             {
-                return new LevelPatternEvent(levelBoard, strike_2, fTempoModifier);
+                return new LevelPatternEvent(levelBoard, strike_2, fSpeedFactor);
             }
             if (ennemyCurrentLife == 2 || ennemyCurrentLife == 1)
             {
-                return new LevelPatternEvent(levelBoard, strike_3, fTempoModifier);
+                return new LevelPatternEvent(levelBoard, strike_3, fSpeedFactor);
             }
         }
         else
         {
-            Pattern[] newList = null;
+            Pattern[] arrPatterns = null;
             
             if (ennemyCurrentLife == 6 || ennemyCurrentLife == 5)
             {
-                newList = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6};
+                arrPatterns = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6};
             }
             else if (ennemyCurrentLife == 4 || ennemyCurrentLife == 3)
             {
-                newList = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6 };
+                arrPatterns = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6 };
             }
             else
             {
                 // pattern3_1 and pattern3_2 are each listed three times to weight the random pick
                 // toward them. That gives 6 of the 18 entries.
-                newList = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6, pattern3_1, pattern3_2, pattern3_1, pattern3_2, pattern3_1, pattern3_2 };
+                arrPatterns = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6, pattern3_1, pattern3_2, pattern3_1, pattern3_2, pattern3_1, pattern3_2 };
             }
             // A strike is served when this countdown reaches exactly 0 on a later call.
             nCountBeforeStrike = nCountBeforeStrike - 1;
-            return new LevelPatternEvent(levelBoard, GetRandomItem(newList), fTempoModifier);
+            return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
         }
         
         return null;

@@ -221,23 +221,23 @@ public class W3L2LevelController : LevelController
         }
         
         // The tempo is constant here, unlike stage one.
-        float fTempoModifier = 1;
+        float fSpeedFactor = 1;
         
         // The strike is served when the countdown hits exactly 0. There is no life-based choice,
         // so this method never reaches a trailing null.
         if (nCountBeforeStrike == 0)
         {
             bIsAttackRound = true;
-            return new LevelPatternEvent(levelBoard, strike, fTempoModifier);
+            return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
         }
         else
         {
-            Pattern[] newList = null;
+            Pattern[] arrPatterns = null;
             
-            newList = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern1_7, pattern1_8, pattern1_9, pattern1_10};
+            arrPatterns = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern1_7, pattern1_8, pattern1_9, pattern1_10};
             
             nCountBeforeStrike = nCountBeforeStrike - 1;
-            return new LevelPatternEvent(levelBoard, GetRandomItem(newList), fTempoModifier);
+            return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
         }
     }
 }

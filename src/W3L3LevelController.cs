@@ -385,21 +385,21 @@ public class W3L3LevelController : LevelController
 
         // The strike always uses 1.0 because it returns before the low-life value of 0.8 is
         // applied.
-        float fLevelPatternTime = 1.0f;
+        float fSpeedFactor = 1.0f;
 
         // The strike is served when the countdown reaches 0. The countdown is not decremented on
         // this path, so it stays at 0 until the next call resets the sequence.
         if (nCountBeforeStrike == 0)
         {
             bIsAttackRound = true;
-           return new LevelPatternEvent(this.levelBoard, this.strike, fLevelPatternTime);
+           return new LevelPatternEvent(this.levelBoard, this.strike, fSpeedFactor);
         }
-        Pattern[] patterns = null;
+        Pattern[] arrPatterns = null;
         // Above 3 lives, patterns 17-20 and 21 are each listed twice among 26 entries. Each of
         // those has a 2/26 chance, while every other pattern has 1/26.
         if (ennemyCurrentLife > 3)
         {
-            patterns = new Pattern[]
+            arrPatterns = new Pattern[]
             {
                                 this.pattern1_1,
                                 this.pattern1_2,
@@ -433,8 +433,8 @@ public class W3L3LevelController : LevelController
         {
             // At 3 lives or fewer, patterns play at 0.8 instead of 1.0, and the 21 entries are
             // drawn evenly.
-            fLevelPatternTime = 0.8f;
-            patterns = new Pattern[]
+            fSpeedFactor = 0.8f;
+            arrPatterns = new Pattern[]
             {
                                 this.pattern1_1,
                                 this.pattern1_2,
@@ -463,7 +463,7 @@ public class W3L3LevelController : LevelController
         // Only ordinary patterns count down toward the next strike. Dialogue and the strike itself
         // do not.
         nCountBeforeStrike--;
-        return new LevelPatternEvent(this.levelBoard, this.GetRandomItem(patterns), fLevelPatternTime);
+        return new LevelPatternEvent(this.levelBoard, this.GetRandomItem(arrPatterns), fSpeedFactor);
     }
 
 

@@ -428,25 +428,25 @@ public class W3L4LevelController : LevelController {
 		
 		
 		
-		// Default delay, used only for the strike. The regular rounds overwrite it according to
+		// Default speed, used only for the strike. The regular rounds overwrite it according to
 		// the remaining lives.
-		float responseDelay = 1.0f;
+		float fSpeedFactor = 1.0f;
 		// The strike replaces a regular round when the counter reaches exactly zero; the next call
 		// resets the counter whether the strike hit or missed.
 		if (nCountBeforeStrike == 0)
 		{
 			bIsAttackRound = true;
-			return new LevelPatternEvent(levelBoard, strike, responseDelay);
+			return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
 		}
 		else
 		{
-			Pattern[] availablePatterns = null;
-			// As the boss loses lives, the delay grows from 1.2 to 1.4 to 1.6, and the pool grows
+			Pattern[] arrPatterns = null;
+			// As the boss loses lives, the speed grows from 1.2 to 1.4 to 1.6, and the pool grows
 			// from 14 single-run patterns to 20 once the double-run patterns are added.
 			if (ennemyCurrentLife == 3)
 			{
-				responseDelay = 1.2f;
-				availablePatterns = new[] {
+				fSpeedFactor = 1.2f;
+				arrPatterns = new[] {
 					pattern1_1, 
 					pattern1_2,
 					pattern1_3, 
@@ -465,8 +465,8 @@ public class W3L4LevelController : LevelController {
 			}
 			else if (ennemyCurrentLife == 2)
 			{
-				responseDelay = 1.4f;
-				availablePatterns = new[] {
+				fSpeedFactor = 1.4f;
+				arrPatterns = new[] {
 					pattern1_1, 
 					pattern1_2,
 					pattern1_3, 
@@ -491,8 +491,8 @@ public class W3L4LevelController : LevelController {
 			}
 			else if (ennemyCurrentLife == 1)
 			{
-				responseDelay = 1.6f;
-				availablePatterns = new[] {
+				fSpeedFactor = 1.6f;
+				arrPatterns = new[] {
 					pattern1_1, 
 					pattern1_2,
 					pattern1_3, 
@@ -518,7 +518,7 @@ public class W3L4LevelController : LevelController {
 				
 			// One pattern is drawn from the current pool for every regular round. The same pattern
 			// can be picked twice in a row.
-			return new LevelPatternEvent(levelBoard, GetRandomItem(availablePatterns), responseDelay);
+			return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
 		}
 	}
 }

@@ -350,7 +350,7 @@ public class W4L1LevelController : LevelController
 
         // Play sequence
         // Increment speed by 3% on each attack
-        float nSpeedMultiplicator = 1f + (6 - ennemyCurrentLife) * 0.03f;
+        float fSpeedFactor = 1f + (6 - ennemyCurrentLife) * 0.03f;
         // When the counter reaches zero, a strike pattern replaces a wave. bIsAttackRound makes
         // the next call evaluate the outcome of the strike.
         if (nCountBeforeStrike == 0)
@@ -362,19 +362,19 @@ public class W4L1LevelController : LevelController
             // is reached then.
             if (ennemyCurrentLife == 6 || ennemyCurrentLife == 5)
             {
-                return new LevelPatternEvent(levelBoard, strike, nSpeedMultiplicator);
+                return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
             }
 
             // In game first level
             if (ennemyCurrentLife == 4 || ennemyCurrentLife == 3)
             {
-                return new LevelPatternEvent(levelBoard, strike, nSpeedMultiplicator);
+                return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
             }
 
             // In game second level
             if (ennemyCurrentLife == 2 || ennemyCurrentLife == 1)
             {
-                return new LevelPatternEvent(levelBoard, strike, nSpeedMultiplicator);
+                return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
             }
         }
         else
@@ -382,17 +382,17 @@ public class W4L1LevelController : LevelController
             // Each band of lives draws from a wider pool. The third set is listed twice in the
             // last pool, so it is drawn twice as often as any single second-set pattern, 2/18
             // against 1/18.
-            Pattern[] pPatternBlock = null;
+            Pattern[] arrPatterns = null;
             if (ennemyCurrentLife == 6 || ennemyCurrentLife == 5)
             {
-                pPatternBlock = new Pattern[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4 };
+                arrPatterns = new Pattern[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4 };
 
             }
             else if (ennemyCurrentLife == 4 || ennemyCurrentLife == 3)
             {
                 // The middle band mixes the first and second sets with equal weight for each
                 // pattern.
-                pPatternBlock = new Pattern[] {
+                arrPatterns = new Pattern[] {
                     pattern1_1, pattern1_2, pattern1_3, pattern1_4,
                     pattern2_1,pattern2_2,pattern2_3,pattern2_4,pattern2_5,
                     pattern2_6,pattern2_7,pattern2_8,pattern2_9,pattern2_10
@@ -400,7 +400,7 @@ public class W4L1LevelController : LevelController
             }
             else
             {
-                pPatternBlock = new Pattern[] {
+                arrPatterns = new Pattern[] {
                     pattern2_1,pattern2_2,pattern2_3,pattern2_4,pattern2_5,
                     pattern2_6,pattern2_7,pattern2_8,pattern2_9,pattern2_10,
                     pattern3_1,pattern3_2,pattern3_3,pattern3_4,
@@ -411,7 +411,7 @@ public class W4L1LevelController : LevelController
             // The counter is decremented before the pattern is returned, so a strike follows the
             // wave that brings it to zero.
             nCountBeforeStrike--;
-            return new LevelPatternEvent(levelBoard, GetRandomItem(pPatternBlock), nSpeedMultiplicator);
+            return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
         }
 
         // This is reached only if the strike branch matches no life band, such as a life value

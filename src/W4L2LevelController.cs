@@ -209,37 +209,37 @@ public class W4L2LevelController : LevelController {
     float penalty = ((6 - ennemyCurrentLife) * 0.03f);
     if (penalty > 0.1f)
       penalty = 0.1f;
-    float delay = 1.2f + penalty;
+    float fSpeedFactor = 1.2f + penalty;
 
     // A strike is sent only when the counter reaches exactly zero, and the round is flagged as an
     // attack round so the next call knows whether the enemy lost life in it. The three life
-    // branches all return the same strike pattern with the same delay, so a later change can give
+    // branches all return the same strike pattern with the same speed, so a later change can give
     // each band its own strike without touching the flag logic.
     if (nCountBeforeStrike == 0) {
       bIsAttackRound = true;
       if (ennemyCurrentLife == 6 || ennemyCurrentLife == 5) {
-        return new LevelPatternEvent(levelBoard, strike, delay);
+        return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
       } else if (ennemyCurrentLife == 4 || ennemyCurrentLife == 3) {
-        return new LevelPatternEvent(levelBoard, strike, delay);
+        return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
       } else if (ennemyCurrentLife == 2 || ennemyCurrentLife == 1) {
-        return new LevelPatternEvent(levelBoard, strike, delay);
+        return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
       }
 
     } else {
       // The pool is picked from the life band. Life 6 and 5 draw from the twenty pattern1 rows,
       // and life 4 and 3 draw from the twenty pattern2 rows. Any lower life draws from the
       // pattern2 rows plus the eight pattern3 double sweeps, so one pick covers 28 patterns.
-      Pattern[] patterns = null;
+      Pattern[] arrPatterns = null;
       if (ennemyCurrentLife == 6 || ennemyCurrentLife == 5) {
-        patterns = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern1_7, pattern1_8, pattern1_9, pattern1_10,
+        arrPatterns = new[] { pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern1_7, pattern1_8, pattern1_9, pattern1_10,
           pattern1_11, pattern1_12, pattern1_13, pattern1_14, pattern1_15, pattern1_16, pattern1_17, pattern1_18, pattern1_19, pattern1_20,
       };
       } else if (ennemyCurrentLife == 4 || ennemyCurrentLife == 3) {
-        patterns = new[] { pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6, pattern2_7, pattern2_8, pattern2_9, pattern2_10,
+        arrPatterns = new[] { pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6, pattern2_7, pattern2_8, pattern2_9, pattern2_10,
           pattern2_11, pattern2_12, pattern2_13, pattern2_14, pattern2_15, pattern2_16, pattern2_17, pattern2_18, pattern2_19, pattern2_20,
       };
       } else {
-        patterns = new[] { pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6, pattern2_7, pattern2_8, pattern2_9, pattern2_10,
+        arrPatterns = new[] { pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6, pattern2_7, pattern2_8, pattern2_9, pattern2_10,
           pattern2_11, pattern2_12, pattern2_13, pattern2_14, pattern2_15, pattern2_16, pattern2_17, pattern2_18, pattern2_19, pattern2_20,
           pattern3_1, pattern3_2, pattern3_3, pattern3_4, pattern3_5, pattern3_6, pattern3_7, pattern3_8,
       };
@@ -248,7 +248,7 @@ public class W4L2LevelController : LevelController {
       // Each ordinary pattern counts down toward the next strike. Once the counter hits zero, the
       // branch above sends the strike instead.
       nCountBeforeStrike--;
-      return new LevelPatternEvent(levelBoard, GetRandomItem(patterns), delay);
+      return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
     }
 
     // This is reached when the strike counter is zero but life is outside 1 to 6. In that case no

@@ -474,20 +474,20 @@ public class W4L3LevelController : LevelController
 		// not step by step. For example, life 5 gives 1.1 and life 4 drops back to 1.05; life 3
 		// gives 1.15 and life 2 drops back to 1.1. Any life value outside 1 to 6 keeps the default
 		// 1.0.
-		float fSpeedMultiplier = 1.0f;
+		float fSpeedFactor = 1.0f;
 		
 		if (ennemyCurrentLife == 6) {
-			fSpeedMultiplier = 1.0f;
+			fSpeedFactor = 1.0f;
 		} else if (ennemyCurrentLife == 5) {
-			fSpeedMultiplier = 1.1f;
+			fSpeedFactor = 1.1f;
 		} else if (ennemyCurrentLife == 4) {
-			fSpeedMultiplier = 1.05f;
+			fSpeedFactor = 1.05f;
 		} else if (ennemyCurrentLife == 3) {
-			fSpeedMultiplier = 1.15f;
+			fSpeedFactor = 1.15f;
 		} else if (ennemyCurrentLife == 2) {
-			fSpeedMultiplier = 1.1f;
+			fSpeedFactor = 1.1f;
 		} else if (ennemyCurrentLife == 1) {
-			fSpeedMultiplier = 1.2f;
+			fSpeedFactor = 1.2f;
 		}
 		
 		// When the count reaches zero the strike pattern replaces a normal one, and the flag makes
@@ -496,19 +496,19 @@ public class W4L3LevelController : LevelController
 		if (nCountBeforeStrike == 0) {
 			bIsAttackRound = true;
 			if (ennemyCurrentLife == 6 || ennemyCurrentLife == 5) {
-				return new LevelPatternEvent(levelBoard, strike, fSpeedMultiplier);
+				return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
 			} else if (ennemyCurrentLife == 4 || ennemyCurrentLife == 3) {
-				return new LevelPatternEvent(levelBoard, strike, fSpeedMultiplier);
+				return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
 			} else if (ennemyCurrentLife == 2 || ennemyCurrentLife == 1) {
-				return new LevelPatternEvent(levelBoard, strike, fSpeedMultiplier);
+				return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
 			}
 		} else {
 			// The pool widens and then shifts as the enemy weakens. Life 6 or 5 draws from the 12
 			// first-tier patterns, and life 4 or 3 draws from all 24. Any other life value draws
 			// only from the 12 second-tier patterns.
-			Pattern[] pPatternArray = null;
+			Pattern[] arrPatterns = null;
 			if (ennemyCurrentLife == 6 || ennemyCurrentLife == 5) {
-				pPatternArray = new Pattern[] 
+				arrPatterns = new Pattern[] 
 				{
 					pattern1_1,
 					pattern1_2,
@@ -524,7 +524,7 @@ public class W4L3LevelController : LevelController
 					pattern1_12
 				};
 			} else if (ennemyCurrentLife == 4 || ennemyCurrentLife == 3) {
-				pPatternArray = new Pattern[] 
+				arrPatterns = new Pattern[] 
 				{
 					pattern1_1,
 					pattern1_2,
@@ -552,7 +552,7 @@ public class W4L3LevelController : LevelController
 					pattern2_12
 				};
 			} else {
-				pPatternArray = new Pattern[] 
+				arrPatterns = new Pattern[] 
 				{
 					pattern2_1,
 					pattern2_2,
@@ -571,7 +571,7 @@ public class W4L3LevelController : LevelController
 			// Decremented only when a normal pattern is given. Dialogue calls and strike calls
 			// leave the count untouched.
 			nCountBeforeStrike--;
-			return new LevelPatternEvent(levelBoard, GetRandomItem(pPatternArray), fSpeedMultiplier);
+			return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
 		}
 		return null;
 	}

@@ -408,31 +408,31 @@ public class W4L4LevelController : LevelController
 			return null;
 		}
 		
-		//calculate ennemy time multiplier
-		float ennemyTimeMultiplier = 1f;
+		//calculate pattern speed factor
+		float fSpeedFactor = 1f;
 		if(ennemyCurrentLife == 6)
 		{
-			ennemyTimeMultiplier = 1.2f;
+			fSpeedFactor = 1.2f;
 		}
 		else if(ennemyCurrentLife == 5)
 		{
-			ennemyTimeMultiplier = 1.25f;
+			fSpeedFactor = 1.25f;
 		}
 		else if(ennemyCurrentLife == 4)
 		{
-			ennemyTimeMultiplier = 1.3f;
+			fSpeedFactor = 1.3f;
 		}
 		else if(ennemyCurrentLife == 3)
 		{
-			ennemyTimeMultiplier = 1.3f;
+			fSpeedFactor = 1.3f;
 		}
 		else if(ennemyCurrentLife == 2)
 		{
-			ennemyTimeMultiplier = 1.0f;
+			fSpeedFactor = 1.0f;
 		}
 		else if(ennemyCurrentLife == 1)
 		{
-			ennemyTimeMultiplier = 1.05f;
+			fSpeedFactor = 1.05f;
 		}
 
 		// A strike is returned only when the countdown has reached exactly 0. With a countdown of
@@ -444,46 +444,46 @@ public class W4L4LevelController : LevelController
 			// at any other life count falls through to the final null.
 			if(ennemyCurrentLife == 6 || ennemyCurrentLife == 5)
 			{
-				return new LevelPatternEvent(levelBoard, strike, ennemyTimeMultiplier);
+				return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
 			}
 			else if(ennemyCurrentLife == 4 || ennemyCurrentLife == 3)
 			{
-				return new LevelPatternEvent(levelBoard, strike, ennemyTimeMultiplier);
+				return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
 			}
 			else if(ennemyCurrentLife == 2 || ennemyCurrentLife == 1)
 			{
-				return new LevelPatternEvent(levelBoard, strike, ennemyTimeMultiplier);
+				return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
 			}
 		}
 		else
 		{
 			//select appropriate pattern
-			Pattern[] patterns = null;
+			Pattern[] arrPatterns = null;
 			// Each call builds a new array from the enemy's current lives. Any value not matched
 			// above, including 2 and 1, uses tier 3.
 			if(ennemyCurrentLife == 6 || ennemyCurrentLife == 5)
 			{
-				patterns = new Pattern[] {pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern1_7, pattern1_8, pattern1_9, pattern1_10, pattern1_11, pattern1_12};
+				arrPatterns = new Pattern[] {pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern1_7, pattern1_8, pattern1_9, pattern1_10, pattern1_11, pattern1_12};
 			}
 			else if(ennemyCurrentLife == 4)
 			{
 				// At 4 lives, tiers 1 and 2 are mixed: 12 + 6 = 18 entries, so each tier 2 pattern
 				// has a 1 in 18 chance.
-				patterns = new Pattern[] {pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern1_7, pattern1_8, pattern1_9, pattern1_10, pattern1_11, pattern1_12,
+				arrPatterns = new Pattern[] {pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, pattern1_7, pattern1_8, pattern1_9, pattern1_10, pattern1_11, pattern1_12,
 										   pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6};
 			}
 			else if(ennemyCurrentLife == 3)
 			{
-				patterns = new Pattern[] {pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6};
+				arrPatterns = new Pattern[] {pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6};
 			}
 			else
 			{
-				patterns = new Pattern[] {pattern3_1, pattern3_2, pattern3_3, pattern3_4, pattern3_5, pattern3_6, pattern3_7, pattern3_8, pattern3_9, pattern3_10, pattern3_11, pattern3_12};
+				arrPatterns = new Pattern[] {pattern3_1, pattern3_2, pattern3_3, pattern3_4, pattern3_5, pattern3_6, pattern3_7, pattern3_8, pattern3_9, pattern3_10, pattern3_11, pattern3_12};
 			}
 			// Counted down only when a normal pattern is returned, never on dialogue or strike
 			// calls.
 			nCountBeforeStrike--;
-			return new LevelPatternEvent(levelBoard, GetRandomItem<Pattern>(patterns), ennemyTimeMultiplier);
+			return new LevelPatternEvent(levelBoard, GetRandomItem<Pattern>(arrPatterns), fSpeedFactor);
 		}
 		
 

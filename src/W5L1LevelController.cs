@@ -785,14 +785,14 @@ public class W5L1LevelController : LevelController
 			return null;
 		}
 
-		// Life above 6 is capped so the wait never drops below 1.5. The wait grows by 0.03 for
+		// Life above 6 is capped so the speed never drops below 1.5. The speed grows by 0.03 for
 		// each life point under 6: life 6 gives 1.5, life 3 gives 1.59 and life 0 gives 1.68.
 		int enolaLife = ennemyCurrentLife;
 
 		if(enolaLife > 6)
 			enolaLife = 6;
 
-		float waitJump = 1.5f + (6 - enolaLife) * 0.03f;
+		float fSpeedFactor = 1.5f + (6 - enolaLife) * 0.03f;
 		
 		// A strike is dealt when the countdown reaches zero. The flag is set before returning so
 		// the next call resolves the strike's outcome.
@@ -800,22 +800,22 @@ public class W5L1LevelController : LevelController
 		{
 			bIsAttackRound = true;
 
-			// All three branches deal the same strike pattern with the same wait. Only lives 1 to
+			// All three branches deal the same strike pattern at the same speed. Only lives 1 to
 			// 7 return a strike here; any other life value reaches the final return null with the
 			// flag already set.
 			if(ennemyCurrentLife == 7 || ennemyCurrentLife == 6)
 			{
-				return new LevelPatternEvent(levelBoard, strike, waitJump);	
+				return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);	
 			}
 			else
 			if(ennemyCurrentLife == 5 || ennemyCurrentLife == 4)
 			{
-				return new LevelPatternEvent(levelBoard, strike, waitJump);
+				return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
 			}
 			else
 			if(ennemyCurrentLife == 3 || ennemyCurrentLife == 2 || ennemyCurrentLife == 1)
 			{
-				return new LevelPatternEvent(levelBoard, strike, waitJump);
+				return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
 			}
 		}
 		else
@@ -823,11 +823,11 @@ public class W5L1LevelController : LevelController
 			// The pool of patterns is chosen by enemy life. Lives 7 and 6 use only the first tier.
 			// Lives 5 and 4 use the first and second tiers. Every other life value, including
 			// values above 7, uses the second and third tiers.
-			Pattern[] patternList = null;
+			Pattern[] arrPatterns = null;
 
 			if(ennemyCurrentLife == 7 || ennemyCurrentLife == 6)
 			{
-				patternList = new Pattern[] {
+				arrPatterns = new Pattern[] {
 					pattern1_1,
 					pattern1_2,
 					pattern1_3,
@@ -853,7 +853,7 @@ public class W5L1LevelController : LevelController
 			else
 			if(ennemyCurrentLife == 5 || ennemyCurrentLife == 4)
 			{
-				patternList = new Pattern[] {
+				arrPatterns = new Pattern[] {
 					pattern1_1,
 					pattern1_2,
 					pattern1_3,
@@ -888,7 +888,7 @@ public class W5L1LevelController : LevelController
 			}
 			else
 			{
-				patternList = new Pattern[] {
+				arrPatterns = new Pattern[] {
 					pattern2_1,
 					pattern2_2,
 					pattern2_3,
@@ -916,7 +916,7 @@ public class W5L1LevelController : LevelController
 			// The countdown is decremented only when a pattern is dealt, never on dialogue calls
 			// or strikes, so dialogue does not consume it.
 			nCountBeforeStrike --;
-			return new LevelPatternEvent(levelBoard, GetRandomItem(patternList), waitJump);
+			return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
 		}
 
 		// This is reached only when the countdown is zero and enemy life is outside 1 to 7.

@@ -506,26 +506,26 @@ public class W5L2LevelController : LevelController
         } 
         else 
         {
-            // The interval tightens as the enemy weakens. It is 1.0 above 4 life, 0.8 at 3-4, and
-            // 0.7 at 2 or below. The interval is passed to every pattern and strike in this round.
-            float forcedInterval = 1.0f;
-            if(ennemyCurrentLife <= 2) { forcedInterval = 0.7f; } 
-            else if(ennemyCurrentLife <= 4) { forcedInterval = 0.8f; } 
+            // The speed drops as the enemy weakens. It is 1.0 above 4 life, 0.8 at 3-4, and 0.7 at
+            // 2 or below. The speed is passed to every pattern and strike in this round.
+            float fSpeedFactor = 1.0f;
+            if(ennemyCurrentLife <= 2) { fSpeedFactor = 0.7f; } 
+            else if(ennemyCurrentLife <= 4) { fSpeedFactor = 0.8f; } 
 
             // When the count reaches zero, the strike is played and bIsAttackRound is set so the
             // next call can inspect m_bEnnemyLostLifeInRound.
             if (nCountBeforeStrike == 0) 
             { // Single strike
                 bIsAttackRound = true;
-                // All three life bands return the same strike with the band's interval. If life is
+                // All three life bands return the same strike at the band's speed. If life is
                 // outside 1-6, nothing is returned here and the method falls through to the final
                 // null.
                 if(ennemyCurrentLife == 6 || ennemyCurrentLife == 5) {
-                    return new LevelPatternEvent(levelBoard, strike, forcedInterval);
+                    return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
                 } else if(ennemyCurrentLife == 4 || ennemyCurrentLife == 3) {
-                    return new LevelPatternEvent(levelBoard, strike, forcedInterval);
+                    return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
                 } else if(ennemyCurrentLife == 2 || ennemyCurrentLife == 1) {
-                    return new LevelPatternEvent(levelBoard, strike, forcedInterval);
+                    return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
                 }
             }
             else 
@@ -533,20 +533,20 @@ public class W5L2LevelController : LevelController
                 // The pattern pool is chosen by life. Above 2 life only the pattern1_ set is used.
                 // At 2 or below the pattern2_ variants, which add a per-tile value and a
                 // pattern-level value, join the pool, giving 22 choices.
-                Pattern[] pAttackPatterns = null;
+                Pattern[] arrPatterns = null;
 
                 if(ennemyCurrentLife == 6 || ennemyCurrentLife == 5) {
-                    pAttackPatterns = new Pattern[]{ 
+                    arrPatterns = new Pattern[]{ 
                         pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, 
                         pattern1_7, pattern1_8, pattern1_9, pattern1_10, pattern1_11 
                     };
                 } else if(ennemyCurrentLife == 4 || ennemyCurrentLife == 3) {
-                    pAttackPatterns = new Pattern[]{ 
+                    arrPatterns = new Pattern[]{ 
                         pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, 
                         pattern1_7, pattern1_8, pattern1_9, pattern1_10, pattern1_11 
                     };
                 } else {
-                    pAttackPatterns = new Pattern[]{ 
+                    arrPatterns = new Pattern[]{ 
                         pattern1_1, pattern1_2, pattern1_3, pattern1_4, pattern1_5, pattern1_6, 
                         pattern1_7, pattern1_8, pattern1_9, pattern1_10, pattern1_11,
                         pattern2_1, pattern2_2, pattern2_3, pattern2_4, pattern2_5, pattern2_6,
@@ -558,7 +558,7 @@ public class W5L2LevelController : LevelController
                 // exactly that many patterns, counted from the last InitSequence or
                 // UpdateSequence.
                 nCountBeforeStrike--;
-                return new LevelPatternEvent(levelBoard, GetRandomItem(pAttackPatterns), forcedInterval);
+                return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
             }
         }
         // This is reached only when a strike is due with life outside 1-6. Returning null here

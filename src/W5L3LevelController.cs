@@ -576,12 +576,12 @@ public class W5L3LevelController : LevelController
             // above, 0.9 at lives 5 to 7, and 0.8 at lives 4 and below, so the tiers do not line
             // up with the pattern sets: life 8 uses set two at tempo 1.0, and life 7 uses set two
             // at tempo 0.9.
-            float fTchatchkiTime = 1.0f;
+            float fSpeedFactor = 1.0f;
             
             if(ennemyCurrentLife <= 4)
-                fTchatchkiTime = 0.8f;
+                fSpeedFactor = 0.8f;
             else if(ennemyCurrentLife < 8)
-                fTchatchkiTime = 0.9f;
+                fSpeedFactor = 0.9f;
             
             // A zero counter means the next event is a strike round. The counter is not
             // decremented on this path, so it stays at zero until the attack-round block on the
@@ -589,39 +589,39 @@ public class W5L3LevelController : LevelController
             if(nCountBeforeStrike == 0)
             {
                 bIsAttackRound = true;
-                return new LevelPatternEvent(levelBoard,strike,fTchatchkiTime);
+                return new LevelPatternEvent(levelBoard,strike,fSpeedFactor);
             }
             
             // Only lives 1 through 9 are mapped. Any other value leaves this null when it reaches
             // GetRandomItem.
-            Pattern[] currentPatternSet = null;
+            Pattern[] arrPatterns = null;
             if(ennemyCurrentLife == 9)
             {         
-                currentPatternSet = new Pattern[10]{pattern1_1,pattern1_2,pattern1_3,pattern1_4,pattern1_5,pattern1_6,pattern1_7,pattern1_8,pattern1_9,pattern1_10};
+                arrPatterns = new Pattern[10]{pattern1_1,pattern1_2,pattern1_3,pattern1_4,pattern1_5,pattern1_6,pattern1_7,pattern1_8,pattern1_9,pattern1_10};
             }
             else if(ennemyCurrentLife == 8 || ennemyCurrentLife == 7)
             {         
-                currentPatternSet = new Pattern[10]{pattern2_1,pattern2_2,pattern2_3,pattern2_4,pattern2_5,pattern2_6,pattern2_7,pattern2_8,pattern2_9,pattern2_10};
+                arrPatterns = new Pattern[10]{pattern2_1,pattern2_2,pattern2_3,pattern2_4,pattern2_5,pattern2_6,pattern2_7,pattern2_8,pattern2_9,pattern2_10};
             }
             else if(ennemyCurrentLife == 6 || ennemyCurrentLife == 5)
             {         
-                currentPatternSet = new Pattern[10]{pattern3_1,pattern3_2,pattern3_3,pattern3_4,pattern3_5,pattern3_6,pattern3_7,pattern3_8,pattern3_9,pattern3_10};
+                arrPatterns = new Pattern[10]{pattern3_1,pattern3_2,pattern3_3,pattern3_4,pattern3_5,pattern3_6,pattern3_7,pattern3_8,pattern3_9,pattern3_10};
             }
             else if(ennemyCurrentLife == 4 || ennemyCurrentLife == 3)
             {         
-                currentPatternSet = new Pattern[10]{pattern4_1,pattern4_2,pattern4_3,pattern4_4,pattern4_5,pattern4_6,pattern4_7,pattern4_8,pattern4_9,pattern4_10};
+                arrPatterns = new Pattern[10]{pattern4_1,pattern4_2,pattern4_3,pattern4_4,pattern4_5,pattern4_6,pattern4_7,pattern4_8,pattern4_9,pattern4_10};
             }
             else if(ennemyCurrentLife == 2 || ennemyCurrentLife == 1)
             {         
                 // Lives 2 and 1 reuse the fourth set; only the faster tempo below sets them apart
                 // from lives 4 and 3.
-                currentPatternSet = new Pattern[10]{pattern4_1,pattern4_2,pattern4_3,pattern4_4,pattern4_5,pattern4_6,pattern4_7,pattern4_8,pattern4_9,pattern4_10};
+                arrPatterns = new Pattern[10]{pattern4_1,pattern4_2,pattern4_3,pattern4_4,pattern4_5,pattern4_6,pattern4_7,pattern4_8,pattern4_9,pattern4_10};
             }
             
             // The decrement happens before the pattern is returned, so InitSequence(10) gives ten
             // pattern rounds before a strike, assuming it sets nCountBeforeStrike directly.
             nCountBeforeStrike--;
-            return new LevelPatternEvent(levelBoard,GetRandomItem(currentPatternSet),fTchatchkiTime);
+            return new LevelPatternEvent(levelBoard,GetRandomItem(arrPatterns),fSpeedFactor);
         }  
     }
 }
