@@ -787,12 +787,12 @@ public class W5L1LevelController : LevelController
 
 		// Life above 6 is capped so the speed never drops below 1.5. The speed grows by 0.03 for
 		// each life point under 6: life 6 gives 1.5, life 3 gives 1.59 and life 0 gives 1.68.
-		int enolaLife = ennemyCurrentLife;
+		int nEnnemyLife = ennemyCurrentLife;
 
-		if(enolaLife > 6)
-			enolaLife = 6;
+		if(nEnnemyLife > 6)
+			nEnnemyLife = 6;
 
-		float fSpeedFactor = 1.5f + (6 - enolaLife) * 0.03f;
+		float fSpeedFactor = 1.5f + (6 - nEnnemyLife) * 0.03f;
 		
 		// A strike is dealt when the countdown reaches zero. The flag is set before returning so
 		// the next call resolves the strike's outcome.
