@@ -8,12 +8,12 @@ public class CutsceneGUI : MonoBehaviour
 	/// <summary>
 	/// Default dialog width in screen pixels.
 	/// </summary>
-	public const float c_fDialogBackgroundWidth = 1.0f * 1452;
+	public const float c_fDialogBackgroundWidth = 1452;
 	
 	/// <summary>
 	/// Default dialog height in screen pixels.
 	/// </summary>
-	public const float c_fDialogBackgroundHeight = 1.0f * 1882;
+	public const float c_fDialogBackgroundHeight = 1882;
 	
 	/// <summary>
 	/// Defines the dialog scrolling speed.
@@ -46,7 +46,6 @@ public class CutsceneGUI : MonoBehaviour
 
     void OnGUI()
     {
-        float fMargin = 20.0f;
         int nScreenWidth = Screen.width;
         int nScreenHeight = Screen.height;
         int nScreenHalfWidth = nScreenWidth / 2;

@@ -158,8 +158,6 @@ public class IngameGUI : MonoBehaviour
 
 	void OnGUI()
 	{
-		float fTextHeight = 20f;
-
 		int nScreenWidth = Screen.width;
 		int nScreenHeight = Screen.height;
 

@@ -117,7 +117,7 @@ public abstract class LevelController : MonoBehaviour
 		if( nSequenceLength != 0 )
 		{
 			// Fraction of the sequence done, e.g. length 5 with 2 left gives 0.6.
-			return (float)(nSequenceLength - nCountBeforeStrike) / (float)nSequenceLength;
+			return (float)(nSequenceLength - nCountBeforeStrike) / nSequenceLength;
 		}
 		return 0f;
 	}
@@ -210,7 +210,7 @@ public abstract class LevelController : MonoBehaviour
 		
 		// With no specials this divides 0 by 0, but no special entry is added, so the NaN is never
 		// used.
-		float specialRange = specialRangeCount / (float)nAvailableSpecialCount;
+		float specialRange = specialRangeCount / nAvailableSpecialCount;
 		float currentRange = lifeRangeCount;
 		
 		lstBonusConfigurations.Add( new KeyValuePair<float, string>( currentRange, "LIFE" ) );

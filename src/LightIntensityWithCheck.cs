@@ -42,7 +42,7 @@ public class LightIntensityWithCheck : MonoBehaviour {
 		else 
 		{
 			// No light effect
-			light.intensity = fCurrentLightMaxIntensity * 1;
+			light.intensity = fCurrentLightMaxIntensity;
 		}
 	}
 }

@@ -123,8 +123,6 @@ public class MainMenuGUI : MonoBehaviour
 	{
 		int width = Screen.width;
 		int height = Screen.height;
-		int middle_x = width / 2;
-		int middle_y = height / 2;
 
 		{
 			// Title and button column: 30% in from the left and 60% wide, starting at 10% of the
@@ -134,9 +132,6 @@ public class MainMenuGUI : MonoBehaviour
 	     	float fBackgroundWidth = width * 0.6f;
 	        float fBackgroundHeight = height * 0.8f;
 	         
-	        int nButtonLeft = middle_x - 200;
-	        int nButtonTop = middle_y - 200;
-	        
 	        // Font sizes follow screen height only. At a height of 1080 the dialog is 918 high and
 	        // 918*1452/1882 ≈ 708 wide. The title gets (int)(40*0.6*708/500) = 33 and the buttons
 	        // (int)(18*708/500) = 25.
@@ -187,8 +182,6 @@ public class MainMenuGUI : MonoBehaviour
 			// Main menu code
 			if(eCurrentState == CurrentMenuState.eBaseMenu)
 			{
-				string strVersion = string.Empty;
-				
 				// A stored NextLevel counts as saved progress. It shows Continue and makes New
 				// game ask for confirmation first.
 				bool bHasContinueLevel = PlayerPrefs.HasKey("NextLevel") == true;

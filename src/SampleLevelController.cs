@@ -90,9 +90,7 @@ public class SampleLevelController : LevelController
 					
 				nNextIndex++;
 				
-				LevelPatternEvent refEvent = new LevelPatternEvent( levelBoard, refSelectedPattern, m_fCurrentSpeed );
-
-				return refEvent;
+				return new LevelPatternEvent( levelBoard, refSelectedPattern, m_fCurrentSpeed );
 			}
 		}
 	}

@@ -9,11 +9,11 @@ public class W0L1LevelController : LevelController
 	/// <summary>
 	/// The portrait shown on the left for the hero's lines.
 	/// </summary>
-	public UnityEngine.Texture playerTexture;
+	public Texture playerTexture;
 	/// <summary>
 	/// The portrait shown on the right for the opponent's lines.
 	/// </summary>
-	public UnityEngine.Texture ennemyTexture;
+	public Texture ennemyTexture;
 
 	/// <summary>
 	/// Holds the current step of the dialogue state machine in GetNextEvent. Only the values 0-2,
@@ -654,18 +654,15 @@ public class W0L1LevelController : LevelController
 			// The speed factor is passed unchanged to the event. Change it here to speed up or
 			// slow down every attack of this level at once.
 			float fSpeedFactor = 1.0f;
-			Pattern patternToPlay = null;
 
 			// Only the round 3 set is drawn from here, so every attack carries two extra eTap
 			// tiles at time 0.0 on top of the six timed taps.
 			Pattern[] arrPatterns = {pattern3_1, pattern3_2, pattern3_3, pattern3_4, pattern3_5, pattern3_6, pattern3_7, pattern3_8, pattern3_9, pattern3_10};
 
-			patternToPlay = GetRandomItem(arrPatterns);
-
 			// The else branch never changes nDialogSequence. Values such as 3, 12 or 22 therefore
 			// keep producing patterns until a life threshold or HandlePlayerLose jumps the
 			// sequence again.
-			return new LevelPatternEvent(levelBoard, patternToPlay, fSpeedFactor);
+			return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
 		}
     }
 }

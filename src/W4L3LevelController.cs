@@ -20,8 +20,6 @@ public class W4L3LevelController : LevelController
 	/// </summary>
 	protected bool bIsAttackRound;
 	
-	static System.Action cb;
-
 	/// <summary>
 	/// Patterns are grouped in pairs whose elements are identical and differ only in the pattern's
 	/// final argument (0 or 1). Within a group the corner tiles swap roles, and the per-element

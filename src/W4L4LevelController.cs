@@ -483,7 +483,7 @@ public class W4L4LevelController : LevelController
 			// Counted down only when a normal pattern is returned, never on dialogue or strike
 			// calls.
 			nCountBeforeStrike--;
-			return new LevelPatternEvent(levelBoard, GetRandomItem<Pattern>(arrPatterns), fSpeedFactor);
+			return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
 		}
 		
 
