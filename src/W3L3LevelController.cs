@@ -278,22 +278,22 @@ public class W3L3LevelController : LevelController
             // nothing happens.
             if (ennemyCurrentLife == 5)
             {
-                this.levelBoard.PlayAnimation("Anim_Board_W3L3_2", AnimationPlayMode.Mix);
+                levelBoard.PlayAnimation("Anim_Board_W3L3_2", AnimationPlayMode.Mix);
             }
             if (ennemyCurrentLife == 4)
             {
-                this.levelBoard.PlayAnimation("Anim_Board_W3L3_3", AnimationPlayMode.Mix);
+                levelBoard.PlayAnimation("Anim_Board_W3L3_3", AnimationPlayMode.Mix);
                 nDialogSequence = 10;
 
             }
             if (ennemyCurrentLife == 3)
             {
-                this.levelBoard.PlayAnimation("Anim_Board_W3L3_4", AnimationPlayMode.Mix);
+                levelBoard.PlayAnimation("Anim_Board_W3L3_4", AnimationPlayMode.Mix);
 
             }
             if (ennemyCurrentLife == 2)
             {
-                this.levelBoard.PlayAnimation("Anim_Board_W3L3_5", AnimationPlayMode.Mix);
+                levelBoard.PlayAnimation("Anim_Board_W3L3_5", AnimationPlayMode.Mix);
                 nDialogSequence = 20;
             }
             // Zero life skips straight to the ending dialogue, whatever the cursor held.
@@ -310,7 +310,7 @@ public class W3L3LevelController : LevelController
             // Sets up the sequence and starts the first board animation before the opening line is
             // shown.
             InitSequence(10);
-            this.levelBoard.PlayAnimation("Anim_Board_W3L3_1", AnimationPlayMode.Mix);
+            levelBoard.PlayAnimation("Anim_Board_W3L3_1", AnimationPlayMode.Mix);
             nDialogSequence++;
             return new LevelDialogEvent(enolaTexture, CaptionsProvider.Current.Dialog_W3_L3_1_1, "Left");
         }
@@ -360,7 +360,7 @@ public class W3L3LevelController : LevelController
         if (nDialogSequence == 30)
         {
             // The enemy is hidden as the ending dialogue begins.
-            this.isEnnemyVisible = false;
+            isEnnemyVisible = false;
             nDialogSequence++;
             return new LevelDialogEvent(enolaTexture, CaptionsProvider.Current.Dialog_W3_L3_4_1, "Left");
         }
@@ -392,7 +392,7 @@ public class W3L3LevelController : LevelController
         if (nCountBeforeStrike == 0)
         {
             bIsAttackRound = true;
-           return new LevelPatternEvent(this.levelBoard, this.strike, fSpeedFactor);
+           return new LevelPatternEvent(levelBoard, strike, fSpeedFactor);
         }
         Pattern[] arrPatterns = null;
         // Above 3 lives, patterns 17-20 and 21 are each listed twice among 26 entries. Each of
@@ -401,32 +401,32 @@ public class W3L3LevelController : LevelController
         {
             arrPatterns = new Pattern[]
             {
-                                this.pattern1_1,
-                                this.pattern1_2,
-                                this.pattern1_3,
-                                this.pattern1_4,
-                                this.pattern1_5,
-                                this.pattern1_6,
-                                this.pattern1_7,
-                                this.pattern1_8,
-                                this.pattern1_9,
-                                this.pattern1_10,
-                                this.pattern1_11,
-                                this.pattern1_12,
-                                this.pattern1_13,
-                                this.pattern1_14,
-                                this.pattern1_15,
-                                this.pattern1_16,
-                                this.pattern1_17,
-                                this.pattern1_18,
-                                this.pattern1_19,
-                                this.pattern1_20,
-                                this.pattern1_17,
-                                this.pattern1_18,
-                                this.pattern1_19,
-                                this.pattern1_20,
-                                this.pattern1_21,
-                                 this.pattern1_21
+                                pattern1_1,
+                                pattern1_2,
+                                pattern1_3,
+                                pattern1_4,
+                                pattern1_5,
+                                pattern1_6,
+                                pattern1_7,
+                                pattern1_8,
+                                pattern1_9,
+                                pattern1_10,
+                                pattern1_11,
+                                pattern1_12,
+                                pattern1_13,
+                                pattern1_14,
+                                pattern1_15,
+                                pattern1_16,
+                                pattern1_17,
+                                pattern1_18,
+                                pattern1_19,
+                                pattern1_20,
+                                pattern1_17,
+                                pattern1_18,
+                                pattern1_19,
+                                pattern1_20,
+                                pattern1_21,
+                                 pattern1_21
             };
         }
         else
@@ -436,34 +436,34 @@ public class W3L3LevelController : LevelController
             fSpeedFactor = 0.8f;
             arrPatterns = new Pattern[]
             {
-                                this.pattern1_1,
-                                this.pattern1_2,
-                                this.pattern1_3,
-                                this.pattern1_4,
-                                this.pattern1_5,
-                                this.pattern1_6,
-                                this.pattern1_7,
-                                this.pattern1_8,
-                                this.pattern1_9,
-                                this.pattern1_10,
-                                this.pattern1_11,
-                                this.pattern1_12,
-                                this.pattern1_13,
-                                this.pattern1_14,
-                                this.pattern1_15,
-                                this.pattern1_16,
-                                this.pattern1_17,
-                                this.pattern1_18,
-                                this.pattern1_19,
-                                this.pattern1_20,
-                                this.pattern1_21
+                                pattern1_1,
+                                pattern1_2,
+                                pattern1_3,
+                                pattern1_4,
+                                pattern1_5,
+                                pattern1_6,
+                                pattern1_7,
+                                pattern1_8,
+                                pattern1_9,
+                                pattern1_10,
+                                pattern1_11,
+                                pattern1_12,
+                                pattern1_13,
+                                pattern1_14,
+                                pattern1_15,
+                                pattern1_16,
+                                pattern1_17,
+                                pattern1_18,
+                                pattern1_19,
+                                pattern1_20,
+                                pattern1_21
             };
         }
 
         // Only ordinary patterns count down toward the next strike. Dialogue and the strike itself
         // do not.
         nCountBeforeStrike--;
-        return new LevelPatternEvent(this.levelBoard, this.GetRandomItem(arrPatterns), fSpeedFactor);
+        return new LevelPatternEvent(levelBoard, GetRandomItem(arrPatterns), fSpeedFactor);
     }
 
 
