@@ -27,11 +27,11 @@ public static class CaptionsProvider
             if (s_refCaptions == null)
             {
                 // Both sides are compared as enum names, so the match is exact.
-                string Language = Application.systemLanguage.ToString();
+                string strLanguage = Application.systemLanguage.ToString();
 	
                 // French picks FrenchCaptions. Every other value, including Unknown, falls back to
                 // EnglishCaptions.
-                if (Language == SystemLanguage.French.ToString())
+                if (strLanguage == SystemLanguage.French.ToString())
                     s_refCaptions = new FrenchCaptions();
                 else
                     s_refCaptions = new EnglishCaptions() ;

@@ -15,14 +15,14 @@ public static class GUIExtensions
 	public static void CenteredLabel(GUIStyle refStyle, Rect rctPosition, string strText, float fParagraphSpacing = 0.5f)
 	{
 		GUI.skin.label = refStyle;
-		GUIContent l_gcSpaceWidth = new GUIContent();
+		GUIContent l_gcContent = new GUIContent();
 		// A space is measured as the width of "' '" minus that of "''", i.e. between visible
 		// glyphs. The height of "' '" serves as the line height.
-		l_gcSpaceWidth.text = "' '";
-		Vector2 l_v2SpaceSize = refStyle.CalcSize(l_gcSpaceWidth);
-		l_gcSpaceWidth.text = "''";
+		l_gcContent.text = "' '";
+		Vector2 l_v2SpaceSize = refStyle.CalcSize(l_gcContent);
+		l_gcContent.text = "''";
 		Vector2 l_v2AdditionalSpacingWidth =
-			new Vector2(l_v2SpaceSize.x - refStyle.CalcSize(l_gcSpaceWidth).x, l_v2SpaceSize.y);
+			new Vector2(l_v2SpaceSize.x - refStyle.CalcSize(l_gcContent).x, l_v2SpaceSize.y);
 		
 		string[] l_strParagraphs = strText.Split('\n');
 		float x = rctPosition.x;
@@ -30,28 +30,28 @@ public static class GUIExtensions
 		foreach(string l_strParagraph in l_strParagraphs)
 		{
 			x = rctPosition.x;
-			float l_nCurrentLabelWidth = 0.0f;
+			float l_fCurrentLabelWidth = 0.0f;
 			List<KeyValuePair<string, Vector2>> l_lstCurrentLabels = new List<KeyValuePair<string, Vector2>>();
 			
 			// Consecutive spaces give empty words, and each still takes a gap.
 			string[] l_strLabels = l_strParagraph.Split(' ');
 			for(int i = 0; i < l_strLabels.Length; i++)
 			{
-				l_gcSpaceWidth.text = l_strLabels[i];
-				Vector2 l_v2LabelSize = refStyle.CalcSize(l_gcSpaceWidth);
+				l_gcContent.text = l_strLabels[i];
+				Vector2 l_v2LabelSize = refStyle.CalcSize(l_gcContent);
 				// The line width if this word were added, with one space for each word already
 				// queued. Reaching the rect width exactly also wraps.
-				float l_nTempWidth = l_nCurrentLabelWidth + l_v2LabelSize.x + (l_lstCurrentLabels.Count() * l_v2AdditionalSpacingWidth.x);
+				float l_fTempWidth = l_fCurrentLabelWidth + l_v2LabelSize.x + (l_lstCurrentLabels.Count() * l_v2AdditionalSpacingWidth.x);
 				
-				if(l_nTempWidth >= rctPosition.width)
+				if(l_fTempWidth >= rctPosition.width)
 				{
 					if(l_lstCurrentLabels.Count() > 0)
 					{
-						l_nTempWidth = l_nCurrentLabelWidth + ((l_lstCurrentLabels.Count() - 1) * l_v2AdditionalSpacingWidth.x);
+						l_fTempWidth = l_fCurrentLabelWidth + ((l_lstCurrentLabels.Count() - 1) * l_v2AdditionalSpacingWidth.x);
 						float l_fSpacingWidth = l_v2AdditionalSpacingWidth.x;
 						// Example: rect width 400, words 100 and 80, space 10 gives a 190-wide
 						// line drawn from x + 105.
-						x = rctPosition.x + (rctPosition.width - l_nTempWidth) / 2;
+						x = rctPosition.x + (rctPosition.width - l_fTempWidth) / 2;
 						foreach(KeyValuePair<string, Vector2> l_kvpCurrent in l_lstCurrentLabels)
 						{
 							GUI.Label(new Rect(x, y, l_kvpCurrent.Value.x, l_kvpCurrent.Value.y), l_kvpCurrent.Key);
@@ -62,17 +62,17 @@ public static class GUIExtensions
 					}
 						
 					l_lstCurrentLabels.Clear();
-					l_nCurrentLabelWidth = 0.0f;
+					l_fCurrentLabelWidth = 0.0f;
 				}
 				
 				l_lstCurrentLabels.Add(new KeyValuePair<string, Vector2>(l_strLabels[i], l_v2LabelSize));
-				l_nCurrentLabelWidth += l_v2LabelSize.x;
+				l_fCurrentLabelWidth += l_v2LabelSize.x;
 			}
 			
 			if(l_lstCurrentLabels.Count() != 0)
 			{
-				float l_nTempWidth = l_nCurrentLabelWidth + ((l_lstCurrentLabels.Count() - 1) * l_v2AdditionalSpacingWidth.x);
-				x = rctPosition.x + (rctPosition.width - l_nTempWidth) / 2;
+				float l_fTempWidth = l_fCurrentLabelWidth + ((l_lstCurrentLabels.Count() - 1) * l_v2AdditionalSpacingWidth.x);
+				x = rctPosition.x + (rctPosition.width - l_fTempWidth) / 2;
 				foreach(KeyValuePair<string, Vector2> l_kvpCurrent in l_lstCurrentLabels)
 				{
 					GUI.Label(new Rect(x, y, l_kvpCurrent.Value.x, l_kvpCurrent.Value.y), l_kvpCurrent.Key);
@@ -93,12 +93,12 @@ public static class GUIExtensions
 	public static void JustifiedLabel(GUIStyle refStyle, Rect rctPosition, string strText, float fParagraphSpacing = 0.5f)
 	{
 		GUI.skin.label = refStyle;
-		GUIContent l_gcSpaceWidth = new GUIContent();
-		l_gcSpaceWidth.text = "' '";
-		Vector2 l_v2SpaceSize = refStyle.CalcSize(l_gcSpaceWidth);
-		l_gcSpaceWidth.text = "''";
+		GUIContent l_gcContent = new GUIContent();
+		l_gcContent.text = "' '";
+		Vector2 l_v2SpaceSize = refStyle.CalcSize(l_gcContent);
+		l_gcContent.text = "''";
 		Vector2 l_v2AdditionalSpacingWidth =
-			new Vector2(l_v2SpaceSize.x - refStyle.CalcSize(l_gcSpaceWidth).x, l_v2SpaceSize.y);
+			new Vector2(l_v2SpaceSize.x - refStyle.CalcSize(l_gcContent).x, l_v2SpaceSize.y);
 		
 		string[] l_strParagraphs = strText.Split('\n');
 		float x = rctPosition.x;
@@ -106,23 +106,23 @@ public static class GUIExtensions
 		foreach(string l_strParagraph in l_strParagraphs)
 		{
 			x = rctPosition.x;
-			float l_nCurrentLabelWidth = 0.0f;
+			float l_fCurrentLabelWidth = 0.0f;
 			List<KeyValuePair<string, Vector2>> l_lstCurrentLabels = new List<KeyValuePair<string, Vector2>>();
 			
 			string[] l_strLabels = l_strParagraph.Split(' ');
 			for(int i = 0; i < l_strLabels.Length; i++)
 			{
-				l_gcSpaceWidth.text = l_strLabels[i];
-				Vector2 l_v2LabelSize = refStyle.CalcSize(l_gcSpaceWidth);
-				float l_nTempWidth = l_nCurrentLabelWidth + l_v2LabelSize.x + (l_lstCurrentLabels.Count() * l_v2AdditionalSpacingWidth.x);
+				l_gcContent.text = l_strLabels[i];
+				Vector2 l_v2LabelSize = refStyle.CalcSize(l_gcContent);
+				float l_fTempWidth = l_fCurrentLabelWidth + l_v2LabelSize.x + (l_lstCurrentLabels.Count() * l_v2AdditionalSpacingWidth.x);
 				
-				if(l_nTempWidth >= rctPosition.width)
+				if(l_fTempWidth >= rctPosition.width)
 				{
 					if(l_lstCurrentLabels.Count() > 0)
 					{
 						// The gaps share the leftover width: rect 400 with words 100, 80 and 120
 						// gives gaps of 50, so the last word ends at the right edge.
-						float l_fSpacingWidth = (rctPosition.width - l_nCurrentLabelWidth) / (l_lstCurrentLabels.Count() - 1);
+						float l_fSpacingWidth = (rctPosition.width - l_fCurrentLabelWidth) / (l_lstCurrentLabels.Count() - 1);
 						foreach(KeyValuePair<string, Vector2> l_kvpCurrent in l_lstCurrentLabels)
 						{
 							GUI.Label(new Rect(x, y, l_kvpCurrent.Value.x, l_kvpCurrent.Value.y), l_kvpCurrent.Key);
@@ -133,11 +133,11 @@ public static class GUIExtensions
 					}
 						
 					l_lstCurrentLabels.Clear();
-					l_nCurrentLabelWidth = 0.0f;
+					l_fCurrentLabelWidth = 0.0f;
 				}
 				
 				l_lstCurrentLabels.Add(new KeyValuePair<string, Vector2>(l_strLabels[i], l_v2LabelSize));
-				l_nCurrentLabelWidth += l_v2LabelSize.x;
+				l_fCurrentLabelWidth += l_v2LabelSize.x;
 			}
 			
 			if(l_lstCurrentLabels.Count() != 0)

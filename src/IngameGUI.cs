@@ -360,22 +360,22 @@ public class IngameGUI : MonoBehaviour
 			GUI.color = color;
 		}
 
-		float xlife = fWidth * 0.01f;
-		float xbak = -fWidth * 0.02f;
-		float y = fHeight * 0.3f;
+		float fLifeStepX = fWidth * 0.01f;
+		float fLifeX = -fWidth * 0.02f;
+		float fLifeY = fHeight * 0.3f;
 		// The loop runs to the maximum, but only current lives are drawn. Icons stack three per
-		// column, and y restarts at 30% of the panel height after every third icon.
+		// column, and fLifeY restarts at 30% of the panel height after every third icon.
 		for (int i = 0; i < levelController.playerMaxLifeCount; ++i)
 		{
 			if (i < levelController.playerLifeCount)
 			{
-				GUI.DrawTexture(new Rect(fX + xbak, fY + y - 0.04f * fHeight, fWidth * 0.05f, fHeight * 0.1f + 0.08f * fHeight), textureLife);
-				xbak += xlife;
-				y += fHeight * 0.1f;
+				GUI.DrawTexture(new Rect(fX + fLifeX, fY + fLifeY - 0.04f * fHeight, fWidth * 0.05f, fHeight * 0.1f + 0.08f * fHeight), textureLife);
+				fLifeX += fLifeStepX;
+				fLifeY += fHeight * 0.1f;
 				if ((i + 1) % 3 == 0)
 				{
-					xbak -= 5 * xlife;
-					y = fHeight * 0.3f;
+					fLifeX -= 5 * fLifeStepX;
+					fLifeY = fHeight * 0.3f;
 				}
 			}
 		}
@@ -388,21 +388,21 @@ public class IngameGUI : MonoBehaviour
 
 			// Enemy lives mirror the player's, starting near the right edge and stepping
 			// leftwards.
-			xbak = fWidth * 0.97f;
-			y = fHeight * 0.3f;
+			fLifeX = fWidth * 0.97f;
+			fLifeY = fHeight * 0.3f;
 
 			for (int i = 0; i < levelController.ennemyMaxLife; ++i)
 			{
 				
 				if (i < levelController.ennemyCurrentLife)
 				{
-					GUI.DrawTexture(new Rect(fX + xbak, fY + y - 0.04f * fHeight, fWidth * 0.05f, fHeight * 0.1f + 0.08f * fHeight), textureLife);
-					xbak -= xlife;
-					y += fHeight * 0.1f;
+					GUI.DrawTexture(new Rect(fX + fLifeX, fY + fLifeY - 0.04f * fHeight, fWidth * 0.05f, fHeight * 0.1f + 0.08f * fHeight), textureLife);
+					fLifeX -= fLifeStepX;
+					fLifeY += fHeight * 0.1f;
 					if ((i + 1) % 3 == 0)
 					{
-						xbak += 6 * xlife;
-						y = fHeight * 0.3f;
+						fLifeX += 6 * fLifeStepX;
+						fLifeY = fHeight * 0.3f;
 					}
 				}
 			}
