@@ -57,38 +57,38 @@ public class MainMenuGUI : MonoBehaviour
 	{
 		if(PlayerPrefs.HasKey("Menu_Tips") == false)
 			PlayerPrefs.SetInt("Menu_Tips", 0);
-		int n = PlayerPrefs.GetInt("Menu_Tips");
-		if(n == 0)
+		int nTipIndex = PlayerPrefs.GetInt("Menu_Tips");
+		if(nTipIndex == 0)
 		{
 			m_strHintMessage = CaptionsProvider.Current.MainMenu_Tips_0;
 			PlayerPrefs.SetInt("Menu_Tips", 1);
 		}
-		else if(n == 1)
+		else if(nTipIndex == 1)
 		{
 			m_strHintMessage = CaptionsProvider.Current.MainMenu_Tips_1;
 			PlayerPrefs.SetInt("Menu_Tips", 2);
 		}
-		else if(n == 2)
+		else if(nTipIndex == 2)
 		{
 			m_strHintMessage = CaptionsProvider.Current.MainMenu_Tips_2;
 			PlayerPrefs.SetInt("Menu_Tips", 3);
 		}
-		else if(n == 3)
+		else if(nTipIndex == 3)
 		{
 			m_strHintMessage = CaptionsProvider.Current.MainMenu_Tips_3;
 			PlayerPrefs.SetInt("Menu_Tips", 4);
 		}
-		else if(n == 4)
+		else if(nTipIndex == 4)
 		{
 			m_strHintMessage = CaptionsProvider.Current.MainMenu_Tips_4;
 			PlayerPrefs.SetInt("Menu_Tips", 5);
 		}
-		else if(n == 5)
+		else if(nTipIndex == 5)
 		{
 			m_strHintMessage = CaptionsProvider.Current.MainMenu_Tips_5;
 			PlayerPrefs.SetInt("Menu_Tips", 0);
 		}
-		else if(n == 6)
+		else if(nTipIndex == 6)
 		{
 			m_strHintMessage = CaptionsProvider.Current.MainMenu_Tips_6;
 			PlayerPrefs.SetInt("Menu_Tips", 0);
