@@ -391,7 +391,7 @@ public abstract class LevelController : MonoBehaviour
 		ingameGUI.ennemyStateDuration = 1.0f;
 	}
 	
-	protected T GetRandomItem<T>( T[] arrPatterns )
+	protected Pattern GetRandomItem( Pattern[] arrPatterns )
 	{
 		// Random.value may be 1.0, which would index one past the end, hence the clamp below.
 		int nIndex = (int)(UnityEngine.Random.value * arrPatterns.Count());
